@@ -21,6 +21,19 @@ namespace SolvoRio.StdLib.DBHelper
         {
         }
 
+        public bool OpenCurrency()
+        {
+            return FillTable(ds, "CURRENCY", "SELECT CODE, DESCRIPTION FROM CURRENCY");
+        }
+
+        /// <summary>
+        /// Fills XRATE; Filter is a WHERE tail on the table's own column names (STRDATE, ENDDATE).
+        /// </summary>
+        public bool OpenCustomExchangeRate(string Filter)
+        {
+            return FillTable(ds, "XRATE", "SELECT CURRENCY, STRDATE AS STARTDATE, ENDDATE, IMPRATE, EXPRATE FROM XRATE " + Filter);
+        }
+
 
         /// <summary>
         /// On failure the message is kept through SetErrorMsg and false is returned instead of

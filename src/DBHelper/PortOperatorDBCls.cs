@@ -24,6 +24,21 @@ namespace SolvoRio.StdLib.DBHelper
         {
 
         }
+
+        public bool OpenPort()
+        {
+            return FillTable(ds, "PORT", "SELECT CODE, DESCRIPTION FROM PORT");
+        }
+
+        public bool OpenCustomsStation()
+        {
+            return FillTable(ds, "CUSTOMS_STATION", "SELECT CODE, DESCRIPTION FROM CUSTOMS_STATION");
+        }
+
+        public bool OpenPortOperator(string Filter)
+        {
+            return FillTable(ds, "STUFFPT", "SELECT CODE, DESC1 AS DESCRIPTION, BY_USER, BEENUSED, PORT, STATION FROM STUFFPT " + Filter);
+        }
         // TableName nov STUFFPT
  
         public bool UpdateTable(string TableName)

@@ -24,6 +24,26 @@ namespace SolvoRio.StdLib.DBHelper
 		{
 		}
 
+		public bool OpenTARIFF()
+		{
+			return FillTable(ds, "TARIFF", "SELECT TC_CODE, TC_DESC, TC_IMPDUTY, TC_IMPQTY, TC_STDUTY, TC_STQTY, TC_STUNIT, TC_EXDUTY, TC_EXQTY, TC_EXWITHCESS, TC_GAZETTED, TC_EXPERMIT FROM TARIFF");
+		}
+
+		public bool OpenTARIFF_AHTN_ITEM()
+		{
+			return FillTable(ds, "TARIFF_AHTN_ITEM", "SELECT TC_CODE, TC_DESC, TC_IMPDUTY, TC_IMPQTY, TC_STDUTY, TC_STQTY, TC_STUNIT, TC_EXDUTY, TC_EXQTY, TC_EXWITHCESS, TC_GAZETTED, TC_EXPERMIT FROM TARIFF_AHTN_ITEM");
+		}
+
+		public bool OpenTARIFF_SUBCODE()
+		{
+			return FillTable(ds, "SUBCODE", "SELECT SUB_CODE, SUB_DESC, SUB_TYPE FROM SUBCODE");
+		}
+
+		public bool OpenProductCode(string Filter)
+		{
+			return FillTable(ds, "COMMODITY", "SELECT CODE, DESC1 AS DESCRIPTION1, DESC2 AS DESCRIPTION2, BRANCH, TC_CODE AS [PDK TARIFF NAME], HS_TYPE, AHTN_CODE AS [AHTN TARIFF NAME], SUB_CODE FROM COMMODITY " + Filter);
+		}
+
 		/// <summary>
 		/// SetProductCodeSqlCommand must be called before this. On failure it returns false with
 		/// the message in SetErrorMsg; rows already sent stay saved.

@@ -23,6 +23,19 @@ namespace SolvoRio.StdLib.DBHelper
 
         }
 
+        public bool OpenVesselID()
+        {
+            return FillTable(ds, "VESSEL", "SELECT VSL_ID, VSL_DESC FROM VESSEL");
+        }
+
+        /// <summary>
+        /// Fills SCN; Filter is a WHERE tail on the table's own column names (ETADate, ETDDate).
+        /// </summary>
+        public bool OpenSCN(string Filter)
+        {
+            return FillTable(ds, "SCN", "SELECT SCN, VESSELID AS [VESSEL NAME], VOYAGE AS [VOYAGE NO], ETADate AS ETA, ETDDate AS ETD FROM SCN " + Filter);
+        }
+
         /// <summary>
         /// Returns false and stores the message on any failure; rows already sent before the
         /// failure stay saved.

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using SolvoRio.StdLib.DBBaseHelper;
-using SolvoRio.StdLib.StandardFunction;
 
 
 namespace SolvoRio.StdLib.DBHelper
@@ -67,6 +66,33 @@ namespace SolvoRio.StdLib.DBHelper
         public TradingPartnerDBCls()
         {
             
+        }
+
+        public bool OpenTraderCategory()
+        {
+            return FillTable(ds, "TCT", "SELECT CODE, DESCRIPTION, TYPE FROM TRADER_CATEGORY");
+        }
+
+        public bool OpenOrganizationType()
+        {
+            return FillTable(ds, "OT", "SELECT CODE, DESCRIPTION FROM ORGANIZATION_TYPE");
+        }
+
+        public bool OpenDepartment()
+        {
+            return FillTable(ds, "DT", "SELECT CODE, DESCRIPTION FROM DEPARTMENT");
+        }
+
+        public bool OpenTradingPartner(string Filter)
+        {
+            return FillTable(ds, "TRADER", @"SELECT TRADER, BRANCH, ROC_NO, NAME, ADDRESS1, ADDRESS2, ADDRESS3, ADDRESS4, AUTH_CODE, CATEGORY, ORG_TYPE,
+                TEL_NO1, FAX_NO1, IMP_INCHARGE, IMP_NRIC, IMP_STATUS, EXP_INCHARGE, EXP_NRIC, EXP_STATUS, TEL_NO2, FAX_NO2, EDIMAILBOX,
+                DEL_ADD1, DEL_ADD2, DEL_ADD3, DEL_ADD4, BILLTO, ACTIVE, STATUS, STATUSDATE, STATUSREMARK, EMAIL FROM TRADER " + Filter);
+        }
+
+        public bool OpenTraderPartnerContact(string Filter)
+        {
+            return FillTable(ds, "TRD_CONTACT", "SELECT TRADER, BRANCH, STAFFNAME, STAFFLEVEL, EXT_LINE, PHONE, DEPARTMENT, RELIGION, MAILLABEL, EMAIL FROM TRD_CONTACT" + Filter);
         }
 
         public string SetFieldName1 { set { _field1 = value; } }
@@ -277,7 +303,7 @@ namespace SolvoRio.StdLib.DBHelper
             cmdInsert.CommandText = @"INSERT INTO TRADER(TRADER, BRANCH, ROC_NO, NAME, ADDRESS1, ADDRESS2, ADDRESS3, ADDRESS4, 
                                                          AUTH_CODE, CATEGORY, ORG_TYPE, TEL_NO1, FAX_NO1, IMP_INCHARGE, IMP_NRIC, 
                                                          IMP_STATUS, EXP_INCHARGE, EXP_NRIC, EXP_STATUS, TEL_NO2, FAX_NO2, EDIMAILBOX, 
-                                                         DEL_ADD1, DEL_ADD2, DEL_ADD3, DEL_ADD4, BILLTO, ACTIVE, STATUS, STATUSDATE, STATUSREMARK, EMAIL) 
+                                                     DEL_ADD1, DEL_ADD2, DEL_ADD3, DEL_ADD4, BILLTO, ACTIVE, STATUS, STATUSDATE, STATUSREMARK, EMAIL) 
                                                   VALUES(@TRADER1, @BRANCH1, @ROC_NO, @NAME, @ADDRESS1, @ADDRESS2, @ADDRESS3, @ADDRESS4, @AUTH_CODE, @CATEGORY, @ORG_TYPE, @TEL_NO1, @FAX_NO1, @IMP_INCHARGE, @IMP_NRIC, @IMP_STATUS, @EXP_INCHARGE, @EXP_NRIC, @EXP_STATUS, @TEL_NO2, @FAX_NO2, @EDIMAILBOX, @DEL_ADD1, @DEL_ADD2, @DEL_ADD3, @DEL_ADD4, @BILLTO, @ACTIVE, @STATUS, @STATUSDATE, @STATUSREMARK, @EMAIL1)";
             SetTraderSqlCmdParameter(ref cmdInsert);
             ad1.InsertCommand = cmdInsert;
