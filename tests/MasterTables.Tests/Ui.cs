@@ -1,0 +1,151 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SolvoRio.StdLib.MasterTables;
+
+namespace MasterTables.Tests
+{
+    /// <summary>
+    /// Runs the program's windows on one UI thread and lets a test use them as a user does:
+    /// open screens from the main window, click buttons, fill fields and answer dialogs.
+    /// </summary>
+    public static class Ui
+    {
+        private static Control invoker;
+
+        private static Control Invoker
+        {
+            get
+            {
+                if (invoker != null) return invoker;
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
+                {
+                    invoker = new Control();
+                    invoker.CreateControl();
+                    ready.Set();
+                    Application.Run();
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+                return invoker;
+            }
+        }
+
+        public static T Do<T>(Func<T> func)
+        {
+            return (T)Invoker.Invoke(func);
+        }
+
+        public static void Do(Action action)
+        {
+            Invoker.Invoke(action);
+        }
+
+        /// <summary>Starts an action that may open a modal dialog, without waiting for it.</summary>
+        public static void Start(Action action)
+        {
+            Invoker.BeginInvoke(action);
+        }
+
+        /// <summary>Opens the main window and, through its button, one screen.</summary>
+        public static T Open<T>(string mainButton) where T : Form
+        {
+            Form main = Do(() => { frmMain m = new frmMain(); m.Show(); return (Form)m; });
+            Click(main, mainButton);
+            return (T)WaitForm(f => f is T);
+        }
+
+        public static Form WaitForm(Func<Form, bool> match)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < 20000)
+            {
+                Form form = Do(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f)));
+                if (form != null) return form;
+                Thread.Sleep(50);
+            }
+            throw new TimeoutException("No such window opened");
+        }
+
+        /// <summary>
+        /// Waits for the dialog with this caption, answers it and gives back its message text.
+        /// </summary>
+        public static string Answer(string caption, DialogResult result)
+        {
+            Form dialog = WaitForm(f => f.Text == caption);
+            return Do(() =>
+            {
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                dialog.DialogResult = result;
+                return text == null ? "" : (string)text.GetValue(dialog);
+            });
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return Do(() => (T)root.Controls.Find(name, true).Single());
+        }
+
+        public static void Click(Control root, string button)
+        {
+            Button target = Find<Button>(root, button);
+            Do(() => target.PerformClick());
+        }
+
+        /// <summary>Clicks a button whose action opens a modal dialog.</summary>
+        public static void StartClick(Control root, string button)
+        {
+            Button target = Find<Button>(root, button);
+            Start(() => target.PerformClick());
+        }
+
+        public static void SetText(Control root, string name, string text)
+        {
+            Control control = Find<Control>(root, name);
+            Do(() => control.Text = text);
+        }
+
+        public static string GetText(Control root, string name)
+        {
+            Control control = Find<Control>(root, name);
+            return Do(() => control.Text);
+        }
+
+        /// <summary>The rows the grid shows, each as its cells' shown texts joined by "|".</summary>
+        public static string[] GridRows(Control root, string grid)
+        {
+            DataGridView view = (DataGridView)Find<Control>(root, grid).Controls[0];
+            return Do(() => view.Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Where(c => c.Visible).Select(c => Convert.ToString(c.FormattedValue))))
+                .ToArray());
+        }
+
+        /// <summary>Clicks the first grid row that shows this text in one of its cells.</summary>
+        public static void SelectRow(Control root, string grid, string text)
+        {
+            DataGridView view = (DataGridView)Find<Control>(root, grid).Controls[0];
+            Do(() =>
+            {
+                DataGridViewCell cell = view.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                    .First(c => c.Visible && Convert.ToString(c.FormattedValue) == text);
+                view.CurrentCell = cell;
+            });
+        }
+
+        /// <summary>Closes every window the test left open.</summary>
+        public static void CloseAll()
+        {
+            Do(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    form.Dispose();
+            });
+        }
+    }
+}
