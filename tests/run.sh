@@ -10,4 +10,5 @@ fi
 pgrep -x cupsd >/dev/null || cupsd
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
-xvfb-run -a dotnet test MasterTables.slnx
+dotnet build MasterTables.slnx
+xvfb-run -a dotnet test MasterTables.slnx --no-build
