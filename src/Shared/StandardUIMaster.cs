@@ -51,6 +51,7 @@ namespace SolvoRio.StdRef.RAStandardUI
                 case 5: button.Text = "Print"; break;
                 case 19: button.Text = "Edit"; break;
                 case 20: button.Text = "Refresh"; break;
+                case 21: button.Text = "Portal"; break;
             }
             SetButtonLook(button);
         }

@@ -72,6 +72,19 @@ namespace MasterTables.Tests
             }
         }
 
+        /// <summary>
+        /// Writes the table as the portal's data file for its name, in the folder that the portal
+        /// stand-in reads (setting PortalDataFolder).
+        /// </summary>
+        public static void Portal(System.Data.DataTable table)
+        {
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["PortalDataFolder"]);
+            Directory.CreateDirectory(folder);
+            System.Data.DataSet data = new System.Data.DataSet();
+            data.Tables.Add(table);
+            data.WriteXml(Path.Combine(folder, table.TableName + ".xml"), System.Data.XmlWriteMode.WriteSchema);
+        }
+
         /// <summary>Empties the tables, so a test starts from the rows it puts in.</summary>
         public static void Clear(params string[] tables)
         {

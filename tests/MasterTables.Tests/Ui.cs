@@ -47,10 +47,30 @@ namespace MasterTables.Tests
             Invoker.Invoke(action);
         }
 
+        private static int running;
+        private static Exception failure;
+
         /// <summary>Starts an action that may open a modal dialog, without waiting for it.</summary>
         public static void Start(Action action)
         {
-            Invoker.BeginInvoke(action);
+            Interlocked.Increment(ref running);
+            Invoker.BeginInvoke((Action)(() =>
+            {
+                try { action(); }
+                catch (Exception ex) { failure = ex; }
+                finally { Interlocked.Decrement(ref running); }
+            }));
+        }
+
+        /// <summary>Waits until every started action has finished, and rethrows what one threw.</summary>
+        public static void Idle()
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (running > 0 && watch.ElapsedMilliseconds < 20000) Thread.Sleep(20);
+            Exception ex = failure;
+            failure = null;
+            if (ex != null) throw new InvalidOperationException("A started action failed", ex);
+            if (running > 0) throw new TimeoutException("A started action still waits, probably on a dialog");
         }
 
         /// <summary>Opens the main window and, through its button, one screen.</summary>
@@ -92,17 +112,23 @@ namespace MasterTables.Tests
             return Do(() => (T)root.Controls.Find(name, true).Single());
         }
 
-        public static void Click(Control root, string button)
+        public static void Click(Control root, string name)
         {
-            Button target = Find<Button>(root, button);
-            Do(() => target.PerformClick());
+            Control target = Find<Control>(root, name);
+            Do(() => PerformClick(target));
         }
 
-        /// <summary>Clicks a button whose action opens a modal dialog.</summary>
-        public static void StartClick(Control root, string button)
+        /// <summary>Clicks a button or picture whose action opens a modal dialog.</summary>
+        public static void StartClick(Control root, string name)
         {
-            Button target = Find<Button>(root, button);
-            Start(() => target.PerformClick());
+            Control target = Find<Control>(root, name);
+            Start(() => PerformClick(target));
+        }
+
+        private static void PerformClick(Control target)
+        {
+            if (target is Button) ((Button)target).PerformClick();
+            else typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { EventArgs.Empty });
         }
 
         public static void SetText(Control root, string name, string text)
@@ -138,9 +164,22 @@ namespace MasterTables.Tests
             });
         }
 
+        /// <summary>Picks, in the open lookup dialog, the row showing this text, and confirms it.</summary>
+        public static void Lookup(string text)
+        {
+            Form lookup = WaitForm(f => f is SolvoRio.StdRef.InterUtility.frmLookup);
+            DataGridView list = Find<DataGridView>(lookup, "dgvLookup");
+            Do(() => list.CurrentCell = list.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                .First(c => Convert.ToString(c.FormattedValue) == text));
+            Click(lookup, "btnOK");
+            Idle();
+        }
+
         /// <summary>Closes every window the test left open.</summary>
         public static void CloseAll()
         {
+            running = 0;
+            failure = null;
             Do(() =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
