@@ -49,6 +49,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.lblHeader = new System.Windows.Forms.Label();
             this.gbButton = new System.Windows.Forms.GroupBox();
             this.btnRefresh = new System.Windows.Forms.Button();
+            this.btnDownWs = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
             this.btnPrint = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -112,6 +113,7 @@ namespace SolvoRio.StdLib.MasterTables
             // 
             this.gbButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.gbButton.Controls.Add(this.btnRefresh);
+            this.gbButton.Controls.Add(this.btnDownWs);
             this.gbButton.Controls.Add(this.btnExit);
             this.gbButton.Controls.Add(this.btnPrint);
             this.gbButton.Controls.Add(this.btnCancel);
@@ -121,7 +123,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.gbButton.Controls.Add(this.btnNew);
             this.gbButton.Location = new System.Drawing.Point(706, 34);
             this.gbButton.Name = "gbButton";
-            this.gbButton.Size = new System.Drawing.Size(80, 370);
+            this.gbButton.Size = new System.Drawing.Size(80, 414);
             this.gbButton.TabIndex = 0;
             this.gbButton.TabStop = false;
             // 
@@ -135,6 +137,15 @@ namespace SolvoRio.StdLib.MasterTables
             this.btnRefresh.TabIndex = 6;
             this.btnRefresh.UseVisualStyleBackColor = false;
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            // 
+            // btnDownWs
+            // 
+            this.btnDownWs.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnDownWs.Location = new System.Drawing.Point(14, 368);
+            this.btnDownWs.Name = "btnDownWs";
+            this.btnDownWs.Size = new System.Drawing.Size(48, 33);
+            this.btnDownWs.TabIndex = 9;
+            this.btnDownWs.Click += new System.EventHandler(this.btnDownWs_Click);
             // 
             // btnExit
             // 

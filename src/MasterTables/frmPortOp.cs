@@ -54,6 +54,7 @@ namespace SolvoRio.StdLib.MasterTables
 		private System.Windows.Forms.PictureBox pbLook;
 		private System.Windows.Forms.PictureBox pbLookCS;
 		private System.Windows.Forms.Button btnRefresh;
+		private System.Windows.Forms.Button btnDownWs;
 		internal System.Data.DataTable dtTable; // is used for data filtering
 		#endregion
 
@@ -688,6 +689,7 @@ namespace SolvoRio.StdLib.MasterTables
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnCancel, 3);
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnPrint, 5);
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnRefresh, 20);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDownWs, 21);
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetHorizonBtn(ref btnFind, 1);
 			}
 			catch(Exception ex)
@@ -766,14 +768,12 @@ namespace SolvoRio.StdLib.MasterTables
             StdRefTableWS.DBHelper.SqlGetLastUpdateTime sql = new StdRefTableWS.DBHelper.SqlGetLastUpdateTime();
             sql.SetConnection = this.sql.GetConnection;
             DateTime lastUpdateTime = sql.GetLastUpdatePortOp();
-            ra.StandardUI.raMsgBox.GeneralInformation(lastUpdateTime.ToString("yyyy-MM-dd hh:mm:ss"), "          Last Updated");  
+            ra.StandardUI.raMsgBox.GeneralInformation(lastUpdateTime.ToString("yyyy-MM-dd HH:mm:ss"), "          Last Updated");  
             string ErrMsg = "";
                 
             StdRefTableWS.DBHelper.CallbackObj callBack = new StdRefTableWS.DBHelper.CallbackObj();
             callBack.closeDeg = new StdRefTableWS.DBHelper.CloseWaitFrmDelegate(this.BindDsData);
-            // The begin call returns at once and the result arrives in OnCallBack. The filter time
-            // uses the 24-hour "HH" format, while the message above uses 12-hour "hh", so 14:05
-            // shows as 02:05 there but is sent as 14:05.
+            // The begin call returns at once and the result arrives in OnCallBack.
             ws.BeginGetPortOpTable("STUFFPT", lastUpdateTime.ToString("yyyy-MM-dd HH:mm:ss"),ErrMsg, new AsyncCallback(this.OnCallBack), callBack);
         }
 
