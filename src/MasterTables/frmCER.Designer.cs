@@ -65,6 +65,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnNew = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.btnDownWs = new System.Windows.Forms.Button();
             this.gbData = new System.Windows.Forms.GroupBox();
             this.dbGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.gbSearch = new System.Windows.Forms.GroupBox();
@@ -274,9 +275,10 @@ namespace SolvoRio.StdLib.MasterTables
             this.gbButton.Controls.Add(this.btnEdit);
             this.gbButton.Controls.Add(this.btnNew);
             this.gbButton.Controls.Add(this.btnCancel);
+            this.gbButton.Controls.Add(this.btnDownWs);
             this.gbButton.Location = new System.Drawing.Point(706, 34);
             this.gbButton.Name = "gbButton";
-            this.gbButton.Size = new System.Drawing.Size(80, 370);
+            this.gbButton.Size = new System.Drawing.Size(80, 414);
             this.gbButton.TabIndex = 0;
             this.gbButton.TabStop = false;
             // 
@@ -353,6 +355,15 @@ namespace SolvoRio.StdLib.MasterTables
             this.btnCancel.Size = new System.Drawing.Size(48, 33);
             this.btnCancel.TabIndex = 5;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // btnDownWs
+            // 
+            this.btnDownWs.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnDownWs.Location = new System.Drawing.Point(14, 368);
+            this.btnDownWs.Name = "btnDownWs";
+            this.btnDownWs.Size = new System.Drawing.Size(48, 33);
+            this.btnDownWs.TabIndex = 9;
+            this.btnDownWs.Click += new System.EventHandler(this.btnDownWs_Click);
             // 
             // gbData
             // 
@@ -645,6 +656,7 @@ namespace SolvoRio.StdLib.MasterTables
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor uneImpRate;
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor uneExpRate;
         private System.Windows.Forms.Button btnRefresh;
+        private System.Windows.Forms.Button btnDownWs;
         private Infragistics.Win.UltraWinGrid.UltraCombo btnGroup;
         private Infragistics.Win.UltraWinDataSource.UltraDataSource gInfo;
     }

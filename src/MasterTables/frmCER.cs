@@ -76,7 +76,7 @@ namespace SolvoRio.StdLib.MasterTables
             {
                 this.ucmbCurr.DataSource = sql.ds.Tables["CURRENCY"];
                 this.ucmbCurr.DisplayMember = "CODE";
-                this.ucmbCurr.Value = "CODE";
+                this.ucmbCurr.ValueMember = "CODE";
                 this.ucmbCurr.DataBind();
             }
 
@@ -142,6 +142,7 @@ namespace SolvoRio.StdLib.MasterTables
                     (int)SolvoRio.StandardUI.StandardUIMaster.ButtonFormat.ePrint);
                 SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnRefresh,
                     (int)SolvoRio.StandardUI.StandardUIMaster.ButtonFormat.eRefresh);
+                SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnDownWs, 21);
                 SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetHorizonBtn(ref this.btnFind,
                     (int)SolvoRio.StandardUI.StandardUIMaster.ButtonFormat.eFind);
             }
@@ -717,9 +718,7 @@ namespace SolvoRio.StdLib.MasterTables
             sqlUpdate.SetConnection = this.sql.GetConnection;
             DateTime lastUpdated = sqlUpdate.GetLastUpdateCER();
             
-            // This message shows the time on a 12-hour clock. The request below uses a 24-hour
-            // clock, so the two texts differ for afternoon times.
-            ra.StandardUI.raMsgBox.GeneralInformation(lastUpdated.ToString("yyyy-MM-dd hh:mm:ss"),"          Last Updated");
+            ra.StandardUI.raMsgBox.GeneralInformation(lastUpdated.ToString("yyyy-MM-dd HH:mm:ss"),"          Last Updated");
 
             string textMsg = ""; 
             SolvoRio.StdRefTableWS.DBHelper.CallbackObj callbackObj = new SolvoRio.StdRefTableWS.DBHelper.CallbackObj();
@@ -763,14 +762,14 @@ namespace SolvoRio.StdLib.MasterTables
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 DataRow dr = null;
-                findValue[0] = ds.Tables[0].Rows[i][_code].ToString();
+                findValue[0] = ds.Tables[0].Rows[i]["CURRENCY"].ToString();
                 findValue[1] = ds.Tables[0].Rows[i]["STARTDATE"].ToString();
                 dr = sql.ds.Tables["XRATE"].Rows.Find(findValue);
 
                 if (dr == null)
                 {
                     dr = sql.ds.Tables["XRATE"].NewRow();
-                    dr[_code] = ds.Tables[0].Rows[i][_code];
+                    dr["STARTDATE"] = ds.Tables[0].Rows[i]["STARTDATE"];
                     blNew = true;
                 }
                 else blNew = false;
