@@ -31,6 +31,7 @@ namespace SolvoRio.StdLib.MasterTables
 		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.Button btnPrint;
 		private System.Windows.Forms.Button btnExit;
+		private System.Windows.Forms.Button btnDownWs;
 		private Label lblHeader;
 		private Button btnFind;
 		private GroupBox gbButton;
@@ -114,6 +115,7 @@ namespace SolvoRio.StdLib.MasterTables
 			this.lblHeader = new System.Windows.Forms.Label();
 			this.gbButton = new System.Windows.Forms.GroupBox();
 			this.btnRefresh = new System.Windows.Forms.Button();
+			this.btnDownWs = new System.Windows.Forms.Button();
 			this.btnExit = new System.Windows.Forms.Button();
 			this.btnPrint = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
@@ -177,6 +179,7 @@ namespace SolvoRio.StdLib.MasterTables
 			// 
 			this.gbButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right))); 
 			this.gbButton.Controls.Add(this.btnRefresh);
+			this.gbButton.Controls.Add(this.btnDownWs);
 			this.gbButton.Controls.Add(this.btnExit);
 			this.gbButton.Controls.Add(this.btnPrint);
 			this.gbButton.Controls.Add(this.btnCancel);
@@ -186,7 +189,7 @@ namespace SolvoRio.StdLib.MasterTables
 			this.gbButton.Controls.Add(this.btnNew);
 			this.gbButton.Location = new System.Drawing.Point(703, 34);
 			this.gbButton.Name = "gbButton";
-			this.gbButton.Size = new System.Drawing.Size(73, 362);
+			this.gbButton.Size = new System.Drawing.Size(73, 403);
 			this.gbButton.TabIndex = 0;
 			this.gbButton.TabStop = false;
 			// 
@@ -200,6 +203,15 @@ namespace SolvoRio.StdLib.MasterTables
 			this.btnRefresh.TabIndex = 6;
 			this.btnRefresh.UseVisualStyleBackColor = false;
 			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+			// 
+			// btnDownWs
+			// 
+			this.btnDownWs.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.btnDownWs.Location = new System.Drawing.Point(12, 360);
+			this.btnDownWs.Name = "btnDownWs";
+			this.btnDownWs.Size = new System.Drawing.Size(48, 33);
+			this.btnDownWs.TabIndex = 9;
+			this.btnDownWs.Click += new System.EventHandler(this.btnDownWs_Click);
 			// 
 			// btnExit
 			// 
@@ -666,6 +678,7 @@ namespace SolvoRio.StdLib.MasterTables
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnCancel, (int)Buttons.Cancel);
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnPrint, (int)Buttons.Print);
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnRefresh, (int)CustomImageButton.Refresh);
+				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDownWs, 21);
 				StandardUIMaster.SetHorizonBtn(ref btnFind, (int)HorizontalButtons.Get);
 
 			}
@@ -1059,23 +1072,23 @@ namespace SolvoRio.StdLib.MasterTables
 			fromStartDate = InfraCellValueUtil.ToDate(startDateString).ToString("dd/MM/yyyy 00:00:00");
 			toStartDate = InfraCellValueUtil.ToDate(startDateString).ToString("dd/MM/yyyy 23:59:59");
 			
-			// ETADate and ETDDate are queried from the database through OpenSCN and rebind the
+			// Old conditions are cleared first so that each Find applies one filter only
+			// instead of stacking on the previous one.
+			this.dbGrid.Rows.ColumnFilters.ClearAllFilters();
+			// ETA and ETD are queried from the database through OpenSCN and rebind the
 			// grid; every other choice filters the rows already loaded in the grid.
-			if(cboFind.Text.Equals("ETADate"))
+			if(cboFind.Text.Equals("ETA"))
 			{
 				selectStartQueryDate += "WHERE ETADate >= '" + fromStartDate + "'  and " + "ETADate<='" + toStartDate + "'";			
 				RetrieveData(selectStartQueryDate);
 			}
-			else if(cboFind.Text.Equals("ETDDate"))
+			else if(cboFind.Text.Equals("ETD"))
 			{
 				selectStartQueryDate += "WHERE ETDDate >='" + fromStartDate + "'  and " + "ETDDate<='" + toStartDate + "'";
 				RetrieveData(selectStartQueryDate);
 			}
 			else
 			{
-				// Old conditions are cleared first so that each Find applies one filter only
-				// instead of stacking on the previous one.
-				this.dbGrid.Rows.ColumnFilters.ClearAllFilters();
 				this.dbGrid.Rows.ColumnFilters[this.cboFind.Text].FilterConditions.Add(
 					Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Match, this.txtFind.Text);
 				
@@ -1196,9 +1209,7 @@ namespace SolvoRio.StdLib.MasterTables
 			frmLookup.ShowDialog();
 			if (frmLookup .bSelect == true)
 			{
-				// The chosen code is put in the picture box text, not in cboVID, so the combo
-				// value is unchanged by the lookup.
-				this.pbVID.Text = frmLookup.sSelected[0].ToString();
+				this.cboVID.Text = frmLookup.sSelected[0].ToString();
 				this.lblVID.Text = frmLookup.sSelected[1].ToString();
 			}
 		}
@@ -1281,7 +1292,7 @@ namespace SolvoRio.StdLib.MasterTables
 			dbObj.SetConnection= this.sql.GetConnection;
 			//call this function to get last update time
 			DateTime lastUpdDt = dbObj.GetLastUpdateSCN();
-			raMsgBox.GeneralInformation(lastUpdDt.ToString("yyyy-MM-dd hh:mm:ss") ,"          Last Updated");
+			raMsgBox.GeneralInformation(lastUpdDt.ToString("yyyy-MM-dd HH:mm:ss") ,"          Last Updated");
 
 			string update_by ="";
 
@@ -1346,10 +1357,10 @@ namespace SolvoRio.StdLib.MasterTables
 				}
 
 
-				drow["VESSELID"] = ds.Tables[0].Rows[i]["VESSELID"];
-				drow["VOYAGE"] = ds.Tables[0].Rows[i]["VOYAGE"];
-				drow["ETADate"] = ds.Tables[0].Rows[i]["ETADate"];
-				drow["ETDDate"] = ds.Tables[0].Rows[i]["ETDDate"];
+				drow["VESSEL NAME"] = ds.Tables[0].Rows[i]["VESSELID"];
+				drow["VOYAGE NO"] = ds.Tables[0].Rows[i]["VOYAGE"];
+				drow["ETA"] = ds.Tables[0].Rows[i]["ETADate"];
+				drow["ETD"] = ds.Tables[0].Rows[i]["ETDDate"];
 
 
 				if(bAdd)
