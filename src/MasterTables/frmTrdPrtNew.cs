@@ -1202,9 +1202,9 @@ namespace SolvoRio.StdLib.MasterTables
 
 		private void btnRefreshContact_Click(object sender, System.EventArgs e)
 		{
-			// AcceptChanges marks every pending add, edit and delete as already saved. After this,
-			// the later UpdateTable3 call sends none of them to the database.
-			sql.ds.Tables["TRD_CONTACT"].AcceptChanges();
+			// RejectChanges drops every pending add, edit and delete, so the list shows the contacts
+			// as they are in the database.
+			sql.ds.Tables["TRD_CONTACT"].RejectChanges();
 			InitContactRec();
 			
 		}
@@ -1391,8 +1391,7 @@ namespace SolvoRio.StdLib.MasterTables
 					==System.Windows.Forms.DialogResult.Yes)
 				{
 					// row.Delete marks the row as deleted, which is only written out by the main
-					// Save. Refresh's AcceptChanges would drop the pending delete without sending
-					// it.
+					// Save. Refresh's RejectChanges brings the row back.
 					row.Delete();
 
 				}
@@ -1785,7 +1784,6 @@ namespace SolvoRio.StdLib.MasterTables
 			this.btnRefreshContact.Size = new System.Drawing.Size(48, 33);
 			this.btnRefreshContact.TabIndex = 10;
 			this.btnRefreshContact.UseVisualStyleBackColor = false;
-			this.btnRefreshContact.Visible = false;
 			this.btnRefreshContact.Click += new System.EventHandler(this.btnRefreshContact_Click);
 			// 
 			// txttp2Br
