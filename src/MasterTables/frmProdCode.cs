@@ -84,6 +84,7 @@ namespace SolvoRio.StdLib.MasterTables
 		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.Button btnPrint;
 		private System.Windows.Forms.Button btnExit;
+		private System.Windows.Forms.Button btnDownWs;
 		private System.Windows.Forms.GroupBox gbData;
 		private System.Windows.Forms.GroupBox gbSearch;
 		private System.Windows.Forms.Label lblHeader;
@@ -201,6 +202,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.btnDel = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnNew = new System.Windows.Forms.Button();
+            this.btnDownWs = new System.Windows.Forms.Button();
             this.lblUser = new System.Windows.Forms.Label();
             this.lblRecord = new System.Windows.Forms.Label();
             this.lblCount = new System.Windows.Forms.Label();
@@ -419,9 +421,10 @@ namespace SolvoRio.StdLib.MasterTables
             this.gbButton.Controls.Add(this.btnDel);
             this.gbButton.Controls.Add(this.btnEdit);
             this.gbButton.Controls.Add(this.btnNew);
+            this.gbButton.Controls.Add(this.btnDownWs);
             this.gbButton.Location = new System.Drawing.Point(707, 34);
             this.gbButton.Name = "gbButton";
-            this.gbButton.Size = new System.Drawing.Size(80, 370);
+            this.gbButton.Size = new System.Drawing.Size(80, 414);
             this.gbButton.TabIndex = 0;
             this.gbButton.TabStop = false;
             // 
@@ -499,6 +502,15 @@ namespace SolvoRio.StdLib.MasterTables
             this.btnNew.Size = new System.Drawing.Size(48, 33);
             this.btnNew.TabIndex = 1;
             this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
+            // 
+            // btnDownWs
+            // 
+            this.btnDownWs.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnDownWs.Location = new System.Drawing.Point(16, 365);
+            this.btnDownWs.Name = "btnDownWs";
+            this.btnDownWs.Size = new System.Drawing.Size(48, 33);
+            this.btnDownWs.TabIndex = 10;
+            this.btnDownWs.Click += new System.EventHandler(this.btnDownWs_Click);
             // 
             // lblUser
             // 
@@ -1738,6 +1750,7 @@ namespace SolvoRio.StdLib.MasterTables
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnCancel, (int)(btnLEnum.btnCancel));
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnPrint,  (int)(btnLEnum.btnPrint));
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnRefresh, (int)(btnLEnum.btnRefresh));
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDownWs, 21);
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetHorizonBtn(ref btnFind, (int)(btnSEnum.btnOK));
 
 			}
@@ -1999,7 +2012,7 @@ namespace SolvoRio.StdLib.MasterTables
 		private void pbLookSubCode_Click(object sender, System.EventArgs e)
 		{
 			DataTable dtSubCode = sql.ds.Tables["SUBCODE"];
-			frmLookup.FillList("Lookup", dtSubCode, "", "TC_SUBCODE,TC_DESC", "Tariff Sub Code, Tariff Description", "100,250", ",");
+			frmLookup.FillList("Lookup", dtSubCode, "", "SUB_CODE,SUB_DESC", "Tariff Sub Code, Tariff Description", "100,250", ",");
 			frmLookup.ShowDialog();
 			if (frmLookup.bSelect)
 			{
@@ -2139,7 +2152,7 @@ namespace SolvoRio.StdLib.MasterTables
             StdRefTableWS.DBHelper.SqlGetLastUpdateTime getUpdateTimes = new StdRefTableWS.DBHelper.SqlGetLastUpdateTime();
             getUpdateTimes.SetConnection = sql.GetConnection;
             DateTime dtLastChange = getUpdateTimes.GetLastUpdateProdCode();
-            raMsgBox.GeneralInformation(dtLastChange.ToString("yyyy-MM-dd hh:mm:ss"), "          Last Updated");
+            raMsgBox.GeneralInformation(dtLastChange.ToString("yyyy-MM-dd HH:mm:ss"), "          Last Updated");
 
             String sValue = "";
 
