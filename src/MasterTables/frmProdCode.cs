@@ -633,7 +633,7 @@ namespace SolvoRio.StdLib.MasterTables
             // 
             // gbInfo2
             // 
-            this.gbInfo2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.gbInfo2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
             this.gbInfo2.Controls.Add(this.lblExpSpecDutyU);
             this.gbInfo2.Controls.Add(this.lblExpSpecDuty);
             this.gbInfo2.Controls.Add(this.lblExpDuty);
@@ -725,7 +725,7 @@ namespace SolvoRio.StdLib.MasterTables
             // 
             // gbInfo1
             // 
-            this.gbInfo1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.gbInfo1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
             this.gbInfo1.Controls.Add(this.lblImpSSTaxU);
             this.gbInfo1.Controls.Add(this.lblImpSSTax);
             this.gbInfo1.Controls.Add(this.lblImpSTax);
@@ -840,7 +840,7 @@ namespace SolvoRio.StdLib.MasterTables
             // 
             // gbMain
             // 
-            this.gbMain.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.gbMain.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
             this.gbMain.Controls.Add(this.txtType);
             this.gbMain.Controls.Add(this.lblTariffCode);
             this.gbMain.Controls.Add(this.ucboTariffCode);
@@ -919,7 +919,7 @@ namespace SolvoRio.StdLib.MasterTables
             // 
             // gbInfo4
             // 
-            this.gbInfo4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.gbInfo4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
             this.gbInfo4.Controls.Add(this.lblExpSpecDutyU2);
             this.gbInfo4.Controls.Add(this.lblExpSpecDuty2);
             this.gbInfo4.Controls.Add(this.lblExpDuty2);
@@ -1011,7 +1011,7 @@ namespace SolvoRio.StdLib.MasterTables
             // 
             // gbInfo3
             // 
-            this.gbInfo3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.gbInfo3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left;
             this.gbInfo3.Controls.Add(this.lblImpSSTaxU2);
             this.gbInfo3.Controls.Add(this.lblImpSSTax2);
             this.gbInfo3.Controls.Add(this.lblImpSTax2);

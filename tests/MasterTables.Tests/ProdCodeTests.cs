@@ -137,6 +137,9 @@ namespace MasterTables.Tests
         {
             frmProdCode form = Ui.Open<frmProdCode>("btnProdCode");
             Ui.Click(form, "btnNew");
+            PictureBox look = Ui.Find<PictureBox>(form, "pbLookTariffCode");
+            Assert.True(Ui.Do(() => look.Parent.Parent.ClientRectangle.Contains(look.Parent.Parent.RectangleToClient(look.RectangleToScreen(look.ClientRectangle)))),
+                "the lookup button lies inside its tab page");
             Ui.StartClick(form, "pbLookTariffCode");
             Ui.Lookup("0101100000");
             Assert.Equal("0101100000 LIVE HORSES 5 1 10 2 KG 3 4 True False True",
