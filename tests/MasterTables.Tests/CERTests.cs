@@ -139,11 +139,7 @@ namespace MasterTables.Tests
         public void PrintShowsThePreviewUnderTheHeader()
         {
             frmCER form = Ui.Open<frmCER>("btnCER");
-            Ui.StartClick(form, "btnPrint");
-            PrintPreviewDialog preview = (PrintPreviewDialog)Ui.WaitForm(f => f is PrintPreviewDialog);
-            Assert.Equal("Custom Exchange Rate Maintenance", Ui.Do(() => preview.Document.DocumentName));
-            Ui.Do(() => preview.Close());
-            Ui.Idle();
+            Assert.Equal("Custom Exchange Rate Maintenance", Ui.PrintPreview(form));
         }
 
         [Fact]

@@ -127,11 +127,7 @@ namespace MasterTables.Tests
         public void PrintShowsThePreviewUnderTheHeader()
         {
             frmPortOp form = Ui.Open<frmPortOp>("btnPortOp");
-            Ui.StartClick(form, "btnPrint");
-            PrintPreviewDialog preview = (PrintPreviewDialog)Ui.WaitForm(f => f is PrintPreviewDialog);
-            Assert.Equal("Port Operator Maintenance", Ui.Do(() => preview.Document.DocumentName));
-            Ui.Do(() => preview.Close());
-            Ui.Idle();
+            Assert.Equal("Port Operator Maintenance", Ui.PrintPreview(form));
         }
 
         [Fact]

@@ -188,11 +188,7 @@ namespace MasterTables.Tests
         public void PrintShowsThePreviewUnderTheHeader()
         {
             frmProdCode form = Ui.Open<frmProdCode>("btnProdCode");
-            Ui.StartClick(form, "btnPrint");
-            PrintPreviewDialog preview = (PrintPreviewDialog)Ui.WaitForm(f => f is PrintPreviewDialog);
-            Assert.Equal("Product Code Maintenance", Ui.Do(() => preview.Document.DocumentName));
-            Ui.Do(() => preview.Close());
-            Ui.Idle();
+            Assert.Equal("Product Code Maintenance", Ui.PrintPreview(form));
         }
 
         [Fact]

@@ -156,11 +156,7 @@ namespace MasterTables.Tests
         public void PrintShowsThePreviewOfTheListUnderTheHeader()
         {
             frmSCN form = Open();
-            Ui.StartClick(form, "btnPrint");
-            PrintPreviewDialog preview = (PrintPreviewDialog)Ui.WaitForm(f => f is PrintPreviewDialog);
-            Assert.Equal("Ship Call No. Maintenance", Ui.Do(() => preview.Document.DocumentName));
-            Ui.Do(() => preview.Close());
-            Ui.Idle();
+            Assert.Equal("Ship Call No. Maintenance", Ui.PrintPreview(form));
         }
 
         [Fact]

@@ -99,11 +99,7 @@ namespace MasterTables.Tests
         [Fact]
         public void PrintPreviewsTheListUnderTheHeader()
         {
-            Ui.StartClick(List(), "btnPrint");
-            PrintPreviewDialog preview = (PrintPreviewDialog)Ui.WaitForm(f => f is PrintPreviewDialog);
-            Assert.Equal("Trading Partner", Ui.Do(() => preview.Document.DocumentName));
-            Ui.Do(() => preview.Close());
-            Ui.Idle();
+            Assert.Equal("Trading Partner", Ui.PrintPreview(List()));
         }
 
         [Fact]

@@ -175,6 +175,17 @@ namespace MasterTables.Tests
             Idle();
         }
 
+        /// <summary>Presses Print, and gives back the header of the print preview it opens.</summary>
+        public static string PrintPreview(Form form)
+        {
+            StartClick(form, "btnPrint");
+            PrintPreviewDialog preview = (PrintPreviewDialog)WaitForm(f => f is PrintPreviewDialog);
+            string header = Do(() => preview.Document.DocumentName);
+            Do(() => preview.Close());
+            Idle();
+            return header;
+        }
+
         /// <summary>Closes every window the test left open.</summary>
         public static void CloseAll()
         {
