@@ -428,7 +428,7 @@ namespace SolvoRio.StdLib.MasterTables
 
                 if (!(_code.Equals("") && !this.dtpStartDate.Value.ToString().Equals("")))
                 {
-                    dr["ENDDATE"] = this.dtpEndDate.Value.ToString();
+                    dr["ENDDATE"] = this.dtpEndDate.DateTime.ToString("dd/MMM/yyyy 23:59:59");
                     dr["IMPRATE"] = this.uneImpRate.Value.ToString();
                     dr["EXPRATE"] = this.uneExpRate.Value.ToString();
                 }

@@ -1203,7 +1203,6 @@ namespace SolvoRio.StdLib.MasterTables
             // 
             // pbLookAHTNCode
             // 
-            this.pbLookAHTNCode.Enabled = false;
             this.pbLookAHTNCode.Image = ((System.Drawing.Image)(resources.GetObject("pbLookAHTNCode.Image")));
             this.pbLookAHTNCode.Location = new System.Drawing.Point(291, 17);
             this.pbLookAHTNCode.Name = "pbLookAHTNCode";

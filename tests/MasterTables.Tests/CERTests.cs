@@ -53,6 +53,7 @@ namespace MasterTables.Tests
             Ui.Idle();
             Assert.Equal(5.25, Convert.ToDouble(Rate("IMPRATE", "EUR", "2026-11-01")));
             Assert.Equal(5.15, Convert.ToDouble(Rate("EXPRATE", "EUR", "2026-11-01")));
+            Assert.Equal(new DateTime(2026, 11, 30, 23, 59, 59), Convert.ToDateTime(Rate("ENDDATE", "EUR", "2026-11-01")));
             Assert.Equal("2", Ui.GetText(form, "lblCount"));
         }
 
@@ -68,7 +69,7 @@ namespace MasterTables.Tests
             Ui.StartClick(form, "btnSave");
             Assert.Contains("successfully", Ui.Answer("Update", DialogResult.OK));
             Ui.Idle();
-            Assert.Equal(new DateTime(2026, 12, 15), Convert.ToDateTime(Rate("ENDDATE", "USD", "2026-12-01")).Date);
+            Assert.Equal(new DateTime(2026, 12, 15, 23, 59, 59), Convert.ToDateTime(Rate("ENDDATE", "USD", "2026-12-01")));
             Assert.Equal(4.75, Convert.ToDouble(Rate("IMPRATE", "USD", "2026-12-01")));
             Assert.Equal(4.65, Convert.ToDouble(Rate("EXPRATE", "USD", "2026-12-01")));
         }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SolvoRio.StdLib.MasterTables;
+using Xunit;
 
 namespace MasterTables.Tests
 {
@@ -114,15 +115,23 @@ namespace MasterTables.Tests
 
         public static void Click(Control root, string name)
         {
-            Control target = Find<Control>(root, name);
+            Control target = Clickable(root, name);
             Do(() => PerformClick(target));
         }
 
         /// <summary>Clicks a button or picture whose action opens a modal dialog.</summary>
         public static void StartClick(Control root, string name)
         {
-            Control target = Find<Control>(root, name);
+            Control target = Clickable(root, name);
             Start(() => PerformClick(target));
+        }
+
+        /// <summary>Finds a control to click, which a user can do only while it is enabled.</summary>
+        private static Control Clickable(Control root, string name)
+        {
+            Control target = Find<Control>(root, name);
+            Assert.True(Do(() => target.Enabled), name + " is disabled, so a user cannot click it");
+            return target;
         }
 
         private static void PerformClick(Control target)
