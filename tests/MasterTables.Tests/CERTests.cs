@@ -213,14 +213,8 @@ namespace MasterTables.Tests
         public void RefusedRightsDenyNewEditDeleteAndPrint()
         {
             frmCER form = Ui.Open<frmCER>("btnCER");
-            Ui.Do(() => { form.accessRight.New = 0; form.accessRight.Edit = 0; form.accessRight.Delete = 0; form.accessRight.Print = 0; });
             Ui.SelectRow(form, "dbGrid", "USD");
-            foreach (string job in new[] { "New", "Edit", "Delete", "Print" })
-            {
-                Ui.StartClick(form, job == "Delete" ? "btnDel" : "btn" + job);
-                Assert.Equal("Access Denied!", Ui.Answer(job + " Action", DialogResult.OK));
-                Ui.Idle();
-            }
+            Ui.ClickEachRefusedAction(form, form.accessRight);
             Button save = Ui.Find<Button>(form, "btnSave");
             Assert.False(Ui.Do(() => save.Enabled));
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT count(*) FROM XRATE")));

@@ -216,15 +216,8 @@ namespace MasterTables.Tests
         public void ARefusedAccessRightIsRefused()
         {
             frmPortOp form = Ui.Open<frmPortOp>("btnPortOp");
-            Ui.Do(() => { form.accessRight.New = 0; form.accessRight.Edit = 0; form.accessRight.Delete = 0; form.accessRight.Print = 0; });
             Ui.SelectRow(form, "dbGrid", "OP1");
-            foreach (string[] job in new[] { new[] { "btnNew", "New Action" }, new[] { "btnEdit", "Edit Action" },
-                                             new[] { "btnDel", "Delete Action" }, new[] { "btnPrint", "Print Action" } })
-            {
-                Ui.StartClick(form, job[0]);
-                Assert.Equal("Access Denied!", Ui.Answer(job[1], DialogResult.OK));
-                Ui.Idle();
-            }
+            Ui.ClickEachRefusedAction(form, form.accessRight);
             Assert.False(Ui.Do(() => Ui.Find<Button>(form, "btnSave").Enabled));
             Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM STUFFPT")));
         }

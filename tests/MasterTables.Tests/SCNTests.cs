@@ -229,14 +229,8 @@ namespace MasterTables.Tests
         public void RefusedAccessRightDeniesTheAction()
         {
             frmSCN form = Open();
-            Ui.Do(() => { form.accessRight.New = 0; form.accessRight.Edit = 0; form.accessRight.Delete = 0; form.accessRight.Print = 0; });
             Ui.SelectRow(form, "dbGrid", "SCN1");
-            foreach (string action in new[] { "New", "Edit", "Del", "Print" })
-            {
-                Ui.StartClick(form, "btn" + action);
-                Assert.Equal("Access Denied!", Ui.Answer((action == "Del" ? "Delete" : action) + " Action", DialogResult.OK));
-                Ui.Idle();
-            }
+            Ui.ClickEachRefusedAction(form, form.accessRight);
             Assert.Equal("V1|VOY1|2026-03-05|2026-03-07", Row("SCN1"));
             Assert.Equal("2", Ui.GetText(form, "lblCount"));
         }

@@ -292,14 +292,8 @@ namespace MasterTables.Tests
         public void ARefusedRightDeniesTheListsActions()
         {
             frmTrdPrtNewList list = List();
-            Ui.Do(() => { list.accessRight.New = 0; list.accessRight.Edit = 0; list.accessRight.Delete = 0; list.accessRight.Print = 0; });
             Ui.SelectRow(list, "dbGrid", "T001");
-            foreach (string action in new[] { "New", "Edit", "Delete", "Print" })
-            {
-                Ui.StartClick(list, action == "Delete" ? "btnDel" : "btn" + action);
-                Assert.Equal("Access Denied!", Ui.Answer(action + " Action", DialogResult.OK));
-                Ui.Idle();
-            }
+            Ui.ClickEachRefusedAction(list, list.accessRight);
             Assert.Equal(2, Traders());
         }
     }

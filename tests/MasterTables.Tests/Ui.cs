@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using SolvoRio.StdLib.AccessRight;
 using SolvoRio.StdLib.MasterTables;
 using Xunit;
 
@@ -124,6 +125,18 @@ namespace MasterTables.Tests
         {
             Control target = Clickable(root, name);
             Start(() => PerformClick(target));
+        }
+
+        /// <summary>Refuses a screen's New, Edit, Delete and Print rights, then checks that each button answers "Access Denied!".</summary>
+        public static void ClickEachRefusedAction(Control form, AccessRights rights)
+        {
+            Do(() => { rights.New = 0; rights.Edit = 0; rights.Delete = 0; rights.Print = 0; });
+            foreach (string action in new[] { "New", "Edit", "Delete", "Print" })
+            {
+                StartClick(form, action == "Delete" ? "btnDel" : "btn" + action);
+                Assert.Equal("Access Denied!", Answer(action + " Action", DialogResult.OK));
+                Idle();
+            }
         }
 
         /// <summary>Finds a control to click, which a user can do only while it is enabled.</summary>
