@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
+using SolvoRio.StdLib.AccessRight;
 
 namespace SolvoRio.StdLib.MasterTables
 {
@@ -16,8 +17,8 @@ namespace SolvoRio.StdLib.MasterTables
     }
 
     /// <summary>
-    /// The main window: one button per maintenance screen. Each screen gets the user and the
-    /// database name, as the larger program hands them on.
+    /// The main window: one button per maintenance screen. Each screen gets the user, the
+    /// database name and the access rights, as the larger program hands them on.
     /// </summary>
     public class frmMain : Form
     {
@@ -34,6 +35,7 @@ namespace SolvoRio.StdLib.MasterTables
                 frmPortOp form = new frmPortOp();
                 form.user = user;
                 form.SetDataBaseName = dataBaseName;
+                GrantAll(form.accessRight);
                 form.Show();
             });
             AddButton("btnCER", "Customs Exchange Rate", delegate
@@ -41,6 +43,7 @@ namespace SolvoRio.StdLib.MasterTables
                 frmCER form = new frmCER();
                 form.user = user;
                 form.SetDataBaseName = dataBaseName;
+                GrantAll(form.accessRight);
                 form.Show();
             });
             AddButton("btnSCN", "Ship Call Number", delegate
@@ -48,6 +51,7 @@ namespace SolvoRio.StdLib.MasterTables
                 frmSCN form = new frmSCN();
                 form.user = user;
                 form.SetDataBaseName = dataBaseName;
+                GrantAll(form.accessRight);
                 form.Show();
             });
             AddButton("btnProdCode", "Product Code", delegate
@@ -55,20 +59,28 @@ namespace SolvoRio.StdLib.MasterTables
                 frmProdCode form = new frmProdCode();
                 form.user = user;
                 form.SetDataBaseName = dataBaseName;
+                GrantAll(form.accessRight);
                 form.Show();
             });
             AddButton("btnTrdPrt", "Trading Partner", delegate
             {
-                // Unlike the other screens, the list grants itself no rights in Load.
                 frmTrdPrtNewList form = new frmTrdPrtNewList();
                 form.user = user;
-                form.accessRight.Access = 1;
-                form.accessRight.Edit = 1;
-                form.accessRight.Delete = 1;
-                form.accessRight.New = 1;
-                form.accessRight.Print = 1;
+                GrantAll(form.accessRight);
                 form.Show();
             });
+        }
+
+        /// <summary>
+        /// The screens take the rights their caller sets; this start grants every right.
+        /// </summary>
+        private static void GrantAll(AccessRights rights)
+        {
+            rights.Access = 1;
+            rights.Edit = 1;
+            rights.Delete = 1;
+            rights.New = 1;
+            rights.Print = 1;
         }
 
         private void AddButton(string name, string text, EventHandler click)

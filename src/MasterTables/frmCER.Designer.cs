@@ -10,6 +10,7 @@ namespace SolvoRio.StdLib.MasterTables
             {
                 components.Dispose();
             }
+            if (disposing) frmLookup.Dispose();
             base.Dispose(disposing);
         }
 

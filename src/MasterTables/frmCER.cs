@@ -53,13 +53,7 @@ namespace SolvoRio.StdLib.MasterTables
         #endregion
        private void frmCER_Load(object sender, EventArgs e)
         {
-            // Every right is set to 1 here, so the "Access Denied" checks in the button handlers
-            // pass unless something changes these values after load.
-            accessRight.Access = 1;
-            accessRight.Edit = 1;
-            accessRight.Delete = 1;
-            accessRight.New = 1;
-            accessRight.Print = 1;
+            // accessRight holds what the caller granted before showing the form.
             lblUser.Text = user;
             EnableControlButton(true);  // 1.0.0.2
             EnableControl(false);       // 1.0.0.2
@@ -729,7 +723,8 @@ namespace SolvoRio.StdLib.MasterTables
         }
         /// <summary>
         /// This is the asynchronous callback of the web service call, so it runs on a worker thread
-        /// rather than the UI thread. Any error text is stored in callbackObj and then shown.
+        /// rather than the UI thread. Any error text is stored in callbackObj and then shown on the
+        /// UI thread.
         /// </summary>
         private void OnCallBack(IAsyncResult ar)
         {
@@ -744,9 +739,10 @@ namespace SolvoRio.StdLib.MasterTables
             }
             finally
             {
-                MessageBox.Show(callbackObj.ErrMsg);
-                // The data set is passed on to BindDsData through the delegate's own BeginInvoke.
-                if (callbackObj != null) callbackObj.closeDeg.BeginInvoke(callbackObj.ds, null, null);
+                if (!String.IsNullOrEmpty(callbackObj.ErrMsg)) this.Invoke(new MethodInvoker(delegate { MessageBox.Show(callbackObj.ErrMsg); }));
+                // The data set is passed on to BindDsData through the form's BeginInvoke, so the
+                // merge runs on the UI thread that owns the grid's table.
+                if (callbackObj.ds != null) this.BeginInvoke(callbackObj.closeDeg, callbackObj.ds);
             }
         }
         private void BindDsData(System.Data.DataSet ds)
@@ -776,6 +772,8 @@ namespace SolvoRio.StdLib.MasterTables
 
                 dr["CURRENCY"] = ds.Tables[0].Rows[i]["CURRENCY"];
                 dr["ENDDATE"] = ds.Tables[0].Rows[i]["ENDDATE"];
+                dr["IMPRATE"] = ds.Tables[0].Rows[i]["IMPRATE"];
+                dr["EXPRATE"] = ds.Tables[0].Rows[i]["EXPRATE"];
 
                 // A new row is added only after its fields are set. Existing rows are already in
                 // the table.

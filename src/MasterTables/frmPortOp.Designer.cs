@@ -27,6 +27,7 @@ namespace SolvoRio.StdLib.MasterTables
                 {
                     components.Dispose();
                 }
+                frmLookup.Dispose();
             }
             base.Dispose( disposing );
         }

@@ -91,14 +91,7 @@ namespace SolvoRio.StdLib.MasterTables
 
 		private void frmPortOp_Load(object sender, System.EventArgs e)
 		{
-			// Every right is set to 1 here, so each Access Denied branch below can only run if a
-			// caller changes accessRight after the form has loaded.
-			accessRight.Access = 1;
-			accessRight.Edit = 1;
-			accessRight.Delete = 1;
-			accessRight.New = 1;
-			accessRight.Print = 1;
-
+			// accessRight holds what the caller granted before showing the form.
 			EnableControlButton(true);
 			EnableControl(false);
 			// The database name must be set through SetDataBaseName before the form is shown,
@@ -158,11 +151,11 @@ namespace SolvoRio.StdLib.MasterTables
                     dr["FILTER BY"] = sql.ds.Tables["STUFFPT"].Columns[i].ColumnName;
 					dtTable.Rows.Add(dr);
 				}
-				// Removes the third column name twice, so the two names at positions 2 and 3 both
-				// go, as the second call sees the shifted row. This depends on STUFFPT's column
-				// order; PORT and STATION are taken out of the filter list this way.
-				dtTable.Rows[2].Delete(); //ini sebab user tak bagi view Port dan Custom Station.
-				dtTable.Rows[2].Delete();
+				// Removes the fifth column name twice, so the two names at positions 4 and 5 both
+				// go, as the second call sees the shifted row. These are PORT and STATION, the
+				// same positions dbGrid_InitializeLayout gives their value lists.
+				dtTable.Rows[4].Delete(); //ini sebab user tak bagi view Port dan Custom Station.
+				dtTable.Rows[4].Delete();
 				cboFind.DataSource = dtTable;
 				cboFind.DataBind();
 			}
@@ -782,9 +775,8 @@ namespace SolvoRio.StdLib.MasterTables
         #region Async call back
 
         /// <summary>
-        /// Runs on the callback thread, not the UI thread. ErrMsg is shown every time, even after a
-        /// successful download. The close delegate then receives the downloaded DataSet, which
-        /// stays null when EndGetPortOpTable threw.
+        /// Runs on the callback thread, not the UI thread, so the error text and the downloaded
+        /// DataSet (null when EndGetPortOpTable threw) are handed to the form's UI thread.
         /// </summary>
         private void OnCallBack(IAsyncResult ar)
         {
@@ -799,10 +791,9 @@ namespace SolvoRio.StdLib.MasterTables
             }
             finally
             {
-                MessageBox.Show(callBack.ErrMsg);
-                // BeginInvoke on the delegate runs BindDsData on a thread-pool thread, not through
-                // the form, so BindDsData touches sql.ds off the UI thread.
-                if (callBack != null) callBack.closeDeg.BeginInvoke(callBack.ds, null, null); 
+                if (!String.IsNullOrEmpty(callBack.ErrMsg)) this.Invoke(new MethodInvoker(delegate { MessageBox.Show(callBack.ErrMsg); }));
+                // BeginInvoke on the form runs BindDsData on the UI thread, which owns sql.ds.
+                if (callBack.ds != null) this.BeginInvoke(callBack.closeDeg, callBack.ds); 
             }
         } 
 

@@ -70,6 +70,7 @@ namespace SolvoRio.StdLib.MasterTables
 				{
 					components.Dispose();
 				}
+				frmLookup.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -1276,14 +1277,7 @@ namespace SolvoRio.StdLib.MasterTables
 		#region New 2.2.4
 		private void frmProdCode_Load(object sender, System.EventArgs e)
 		{
-			#region AccessRight
-			accessRight.Access		= 1;
-			accessRight.Edit		= 1;
-			accessRight.Delete		= 1;
-			accessRight.New			= 1;
-			accessRight.Print		= 1;
-			#endregion
-
+			// accessRight holds what the caller granted before showing the form.
 			EnableControlButton(true);
 			EnableControl(false);
 
@@ -1939,15 +1933,15 @@ namespace SolvoRio.StdLib.MasterTables
 			frmLookup.ShowDialog();
 			if (frmLookup.bSelect)
 			{
-				if (frmLookup.sSelected[9].ToString().Trim() != null)
+				if (frmLookup.sSelected[9].ToString().Trim() != "")
 				{
 					chbExpWC.Checked		= Convert.ToBoolean(frmLookup.sSelected[9]);
 				}
-				if (frmLookup.sSelected[10].ToString().Trim() != null)
+				if (frmLookup.sSelected[10].ToString().Trim() != "")
 				{
 					chbExpGazet.Checked		= Convert.ToBoolean(frmLookup.sSelected[10]);
 				}
-				if (frmLookup.sSelected[11].ToString().Trim() != null)
+				if (frmLookup.sSelected[11].ToString().Trim() != "")
 				{
 					chbExpPermit.Checked	= Convert.ToBoolean(frmLookup.sSelected[11]);
 				}
@@ -1977,15 +1971,15 @@ namespace SolvoRio.StdLib.MasterTables
 			frmLookup.ShowDialog();
 			if (frmLookup.bSelect)
 			{
-				if (frmLookup.sSelected[9].ToString().Trim() != null)
+				if (frmLookup.sSelected[9].ToString().Trim() != "")
 				{
 					chbExpWC2.Checked		= Convert.ToBoolean(frmLookup.sSelected[9]);
 				}
-				if (frmLookup.sSelected[10].ToString().Trim() != null)
+				if (frmLookup.sSelected[10].ToString().Trim() != "")
 				{
 					chbExpGazet2.Checked	= Convert.ToBoolean(frmLookup.sSelected[10]);
 				}
-				if (frmLookup.sSelected[11].ToString().Trim() != null)
+				if (frmLookup.sSelected[11].ToString().Trim() != "")
 				{
 					chbExpPermit2.Checked	= Convert.ToBoolean(frmLookup.sSelected[11]);
 				}
@@ -2029,16 +2023,17 @@ namespace SolvoRio.StdLib.MasterTables
 			if (ucboTariffCode.ActiveRow != null)
 			{
 				UltraGridRow activeRow = ucboTariffCode.ActiveRow;
-				if (activeRow.Cells["TC_EXWITHCESS"].Value.ToString() != null)
+				gbMain2.Enabled		= false;
+				// An empty flag (NULL in the tariff table) leaves its box as it is.
+				if (activeRow.Cells["TC_EXWITHCESS"].Value.ToString() != "")
 				{
-					gbMain2.Enabled		= false;
 					chbExpWC.Checked	= Convert.ToBoolean(activeRow.Cells["TC_EXWITHCESS"].Value.ToString());
 				}
-				if (activeRow.Cells["TC_GAZETTED"].Value.ToString() != null)
+				if (activeRow.Cells["TC_GAZETTED"].Value.ToString() != "")
 				{
 					chbExpGazet.Checked	= Convert.ToBoolean(activeRow.Cells["TC_GAZETTED"].Value.ToString());
 				}
-				if (activeRow.Cells["TC_EXPERMIT"].Value.ToString() != null)
+				if (activeRow.Cells["TC_EXPERMIT"].Value.ToString() != "")
 				{
 					chbExpPermit.Checked = Convert.ToBoolean(activeRow.Cells["TC_EXPERMIT"].Value.ToString());
 				}
@@ -2067,16 +2062,17 @@ namespace SolvoRio.StdLib.MasterTables
 			if (ucboAHTNCode.ActiveRow != null)
 			{
 				UltraGridRow activeRow = ucboAHTNCode.ActiveRow;
-				if (activeRow.Cells["TC_EXWITHCESS"].Value.ToString() != null)
+				gbMain.Enabled		= false;
+				// An empty flag (NULL in the tariff table) leaves its box as it is.
+				if (activeRow.Cells["TC_EXWITHCESS"].Value.ToString() != "")
 				{
-					gbMain.Enabled		= false;
 					chbExpWC2.Checked	= Convert.ToBoolean(activeRow.Cells["TC_EXWITHCESS"].Value.ToString());
 				}
-				if (activeRow.Cells["TC_GAZETTED"].Value.ToString() != null)
+				if (activeRow.Cells["TC_GAZETTED"].Value.ToString() != "")
 				{
 					chbExpGazet2.Checked = Convert.ToBoolean(activeRow.Cells["TC_GAZETTED"].Value.ToString());
 				}
-				if (activeRow.Cells["TC_EXPERMIT"].Value.ToString() != null)
+				if (activeRow.Cells["TC_EXPERMIT"].Value.ToString() != "")
 				{
 					chbExpPermit2.Checked = Convert.ToBoolean(activeRow.Cells["TC_EXPERMIT"].Value.ToString());
 				}
@@ -2173,10 +2169,11 @@ namespace SolvoRio.StdLib.MasterTables
             }
             finally
             {
-                MessageBox.Show(objCallback.ErrMsg);
+                if (!String.IsNullOrEmpty(objCallback.ErrMsg))
+                    this.Invoke(new MethodInvoker(delegate { MessageBox.Show(objCallback.ErrMsg); }));
 
-                if (objCallback != null)
-                    objCallback.closeDeg.BeginInvoke(objCallback.ds, null, null);
+                if (objCallback.ds != null)
+                    this.BeginInvoke(objCallback.closeDeg, objCallback.ds);
             }
         }
         

@@ -97,6 +97,7 @@ namespace SolvoRio.StdLib.MasterTables
 				{
 					components.Dispose();
 				}
+				frmLookup.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -591,17 +592,10 @@ namespace SolvoRio.StdLib.MasterTables
 		
 		
 		/// <summary>
-		/// Every access right is set to 1 here, so the Access Denied branches in the button
-		/// handlers never fire on this form.
+		/// accessRight holds what the caller granted before showing the form.
 		/// </summary>
 		private void frmSCN_Load(object sender, System.EventArgs e)
 		{
-			accessRight.Access = 1;
-			accessRight.Edit = 1;
-			accessRight.Delete = 1;
-			accessRight.New = 1;
-			accessRight.Print = 1;
-	
 			EnableControlButton(true);
 			EnableControl(false);
 			lblUser.Text = user;
@@ -1298,14 +1292,14 @@ namespace SolvoRio.StdLib.MasterTables
 
 			SolvoRio.StdRefTableWS.DBHelper.CallbackObj args = new SolvoRio.StdRefTableWS.DBHelper.CallbackObj();
 			args.closeDeg = new SolvoRio.StdRefTableWS.DBHelper.CloseWaitFrmDelegate(BindDsData);
-			// The portal is asked only for rows changed since the last update time; the time is
-			// sent in 24 hour form, unlike the 12 hour form shown to the user.
+			// The portal is asked only for rows changed since the last update time, in the same
+			// 24 hour form shown to the user.
 			this.ws.BeginGetSCNTable("SCN",lastUpdDt.ToString("yyyy-MM-dd HH:mm:ss"),update_by,new AsyncCallback(OnCallBack),args);
 		}
 
 		/// <summary>
 		/// Runs on the thread completing the web service call, not the UI thread; binding is handed
-		/// to BindDsData through the delegate in the callback state.
+		/// to BindDsData on the UI thread through the delegate in the callback state.
 		/// </summary>
 		private void OnCallBack(IAsyncResult ar)
 		{
@@ -1322,9 +1316,10 @@ namespace SolvoRio.StdLib.MasterTables
 			}
 			finally
 			{
-				MessageBox.Show(args.ErrMsg);
-				if(args != null)
-					args.closeDeg.BeginInvoke(args.ds, null, null);
+				if(!String.IsNullOrEmpty(args.ErrMsg))
+					this.Invoke(new MethodInvoker(delegate { MessageBox.Show(args.ErrMsg); }));
+				if(args.ds != null)
+					this.BeginInvoke(args.closeDeg, args.ds);
 			}
 		}
 

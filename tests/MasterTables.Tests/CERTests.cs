@@ -173,7 +173,6 @@ namespace MasterTables.Tests
             Ui.StartClick(form, "btnDownWs");
             Ui.Answer("          Last Updated", DialogResult.OK);
             Ui.Idle();
-            Ui.Answer("", DialogResult.OK);
             Assert.Equal("Num of data updated : 2", Ui.Answer("          Update with Portal", DialogResult.OK));
             string done;
             do done = Ui.Answer("          Update with Portal", DialogResult.OK); while (done.StartsWith("Num"));
@@ -181,6 +180,8 @@ namespace MasterTables.Tests
             Assert.Equal(2, Convert.ToInt32(Db.Scalar("SELECT count(*) FROM XRATE")));
             Assert.Equal(new DateTime(2026, 12, 15), Rate("ENDDATE", "USD", "2026-12-01"));
             Assert.Equal(new DateTime(2026, 12, 31), Rate("ENDDATE", "EUR", "2026-12-01"));
+            Assert.Equal("4.5|4.45", Rate("IMPRATE || '|' || EXPRATE", "USD", "2026-12-01"));
+            Assert.Equal("5.2|5.1", Rate("IMPRATE || '|' || EXPRATE", "EUR", "2026-12-01"));
         }
 
         [Fact]
@@ -212,9 +213,8 @@ namespace MasterTables.Tests
         [Fact]
         public void RefusedRightsDenyNewEditDeleteAndPrint()
         {
-            frmCER form = Ui.Open<frmCER>("btnCER");
-            Ui.SelectRow(form, "dbGrid", "USD");
-            Ui.ClickEachRefusedAction(form, form.accessRight);
+            frmCER form = Ui.Do(() => new frmCER());
+            Ui.ClickEachRefusedAction(form, form.accessRight, "USD");
             Button save = Ui.Find<Button>(form, "btnSave");
             Assert.False(Ui.Do(() => save.Enabled));
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT count(*) FROM XRATE")));

@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SolvoRio.StdLib.MasterTables;
@@ -108,6 +110,7 @@ namespace MasterTables.Tests
             Db.Run("INSERT INTO STUFFPT(CODE, DESC1) VALUES ('OP2', 'SECOND')");
             frmPortOp form = Ui.Open<frmPortOp>("btnPortOp");
             ComboBox column = Inner(form, "cboFind");
+            Assert.Equal(new object[] { "CODE", "DESCRIPTION", "BY_USER", "BEENUSED" }, Ui.Do(() => column.Items.Cast<object>().ToArray()));
             Ui.Do(() => column.SelectedIndex = column.Items.IndexOf("CODE"));
             Ui.SetText(form, "txtFind", "OP2");
             Ui.Click(form, "btnFind");
@@ -174,7 +177,6 @@ namespace MasterTables.Tests
             Ui.StartClick(form, "btnDownWs");
             Assert.Equal("2020-01-01 14:05:00", Ui.Answer("          Last Updated", DialogResult.OK));
             Ui.Idle();
-            Ui.Answer("", DialogResult.OK);
             string count = Ui.Answer("          Update with Portal", DialogResult.OK);
             Assert.Equal("Num of data updated : 2", count);
             string done;
@@ -184,6 +186,21 @@ namespace MasterTables.Tests
             Assert.Equal("SEVEN", Db.Scalar("SELECT DESC1 FROM STUFFPT WHERE CODE = 'OP7'"));
             Assert.Null(Db.Scalar("SELECT DESC1 FROM STUFFPT WHERE CODE = 'OP8'"));
             Assert.Equal(new[] { "OP1|FROM PORTAL", "OP7|SEVEN" }, Ui.GridRows(form, "dbGrid"));
+        }
+
+        [Fact]
+        public void UpdateWithPortalShowsThePortalsErrorAndMergesNothing()
+        {
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["PortalDataFolder"], "STUFFPT.xml"));
+            frmPortOp form = Ui.Open<frmPortOp>("btnPortOp");
+            int windows = Ui.Do(() => Application.OpenForms.Cast<Form>().Count(f => f.Visible));
+            Ui.StartClick(form, "btnDownWs");
+            Ui.Answer("          Last Updated", DialogResult.OK);
+            Ui.Idle();
+            Assert.Contains("STUFFPT.xml", Ui.Answer("", DialogResult.OK));
+            Ui.Do(() => Application.DoEvents());
+            Assert.Equal(windows, Ui.Do(() => Application.OpenForms.Cast<Form>().Count(f => f.Visible)));
+            Assert.Equal(new[] { "OP1|OPERATOR ONE" }, Ui.GridRows(form, "dbGrid"));
         }
 
         [Fact]
@@ -215,9 +232,8 @@ namespace MasterTables.Tests
         [Fact]
         public void ARefusedAccessRightIsRefused()
         {
-            frmPortOp form = Ui.Open<frmPortOp>("btnPortOp");
-            Ui.SelectRow(form, "dbGrid", "OP1");
-            Ui.ClickEachRefusedAction(form, form.accessRight);
+            frmPortOp form = Ui.Do(() => new frmPortOp());
+            Ui.ClickEachRefusedAction(form, form.accessRight, "OP1");
             Assert.False(Ui.Do(() => Ui.Find<Button>(form, "btnSave").Enabled));
             Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM STUFFPT")));
         }

@@ -153,6 +153,23 @@ namespace MasterTables.Tests
         }
 
         [Fact]
+        public void ATariffWithEmptyFlagsIsShownWithItsFlagsLeftAlone()
+        {
+            Db.Run("INSERT INTO TARIFF(TC_CODE, TC_DESC, TC_IMPDUTY, TC_EXWITHCESS, TC_GAZETTED, TC_EXPERMIT) VALUES ('0202000000', 'BEEF', 7, NULL, NULL, NULL)",
+                   "INSERT INTO TARIFF_AHTN_ITEM(TC_CODE, TC_DESC, TC_IMPDUTY, TC_EXWITHCESS, TC_GAZETTED, TC_EXPERMIT) VALUES ('02020000', 'FROZEN BEEF', 8, NULL, NULL, NULL)");
+            frmProdCode form = Ui.Open<frmProdCode>("btnProdCode");
+            Ui.Click(form, "btnNew");
+            Ui.SetText(form, "ucboTariffCode", "0202000000");
+            Assert.Equal("BEEF 7 False False False", Figures(form, "lblTariffCode", "lblImpDuty", "chbExpWC", "chbExpGazet", "chbExpPermit"));
+            Assert.False(Ui.Do(() => Ui.Find<Control>(form, "gbMain2").Enabled));
+            Ui.Click(form, "btnCancel");
+            Ui.Click(form, "btnNew");
+            Ui.StartClick(form, "pbLookAHTNCode");
+            Ui.Lookup("02020000");
+            Assert.Equal("02020000 FROZEN BEEF 8 False False False", Figures(form, "ucboAHTNCode", "lblAHTNCode", "lblImpDuty2", "chbExpWC2", "chbExpGazet2", "chbExpPermit2"));
+        }
+
+        [Fact]
         public void SubCodeLookupAndTypingShowTheSubCodeDescription()
         {
             frmProdCode form = Ui.Open<frmProdCode>("btnProdCode");
@@ -207,7 +224,6 @@ namespace MasterTables.Tests
             Ui.StartClick(form, "btnDownWs");
             Assert.Equal("2020-01-01 10:00:00", Ui.Answer("          Last Updated", DialogResult.OK));
             Ui.Idle();
-            Ui.Answer("", DialogResult.OK);
             Assert.Equal("Num of data updated : 2", Ui.Answer("          Update with Portal", DialogResult.OK));
             Assert.Equal("Table successfully updated.", Ui.Answer("          Update with Portal", DialogResult.OK));
             Assert.Equal("NEW ONE|N1|0101100000|P||A", Row("P1"));
@@ -217,15 +233,20 @@ namespace MasterTables.Tests
         }
 
         [Fact]
-        public void ExitClosesTheScreen()
+        public void ExitClosesTheScreenAndItsLookupList()
         {
             frmProdCode form = Ui.Open<frmProdCode>("btnProdCode");
+            Ui.Click(form, "btnNew");
+            Ui.StartClick(form, "pbLookSubCode");
+            Form lookup = Ui.Lookup("A");
+            Ui.Click(form, "btnCancel");
             Ui.Click(form, "btnExit");
             Assert.True(Ui.Do(() => form.IsDisposed));
+            Assert.True(Ui.Do(() => lookup.IsDisposed));
         }
 
         [Fact]
-        public void ADuplicateOrEmptyCodeAndARefusedRightAreTurnedAway()
+        public void ADuplicateOrEmptyCodeIsTurnedAway()
         {
             frmProdCode form = Ui.Open<frmProdCode>("btnProdCode");
             Ui.Click(form, "btnNew");
@@ -239,13 +260,16 @@ namespace MasterTables.Tests
             Ui.Idle();
             Assert.Equal("PRODUCT ONE|ONE|0101100000|P||A", Row("P1"));
             Assert.Equal(2L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM COMMODITY")));
+        }
 
-            Ui.Do(() => form.accessRight.New = 0);
-            Ui.StartClick(form, "btnNew");
-            Assert.Equal("Access Denied!", Ui.Answer("New Action", DialogResult.OK));
-            Ui.Idle();
+        [Fact]
+        public void ARefusedRightIsTurnedAway()
+        {
+            frmProdCode form = Ui.Do(() => new frmProdCode());
+            Ui.ClickEachRefusedAction(form, form.accessRight, "P1");
             Control code = Ui.Find<Control>(form, "txtCode");
             Assert.False(Ui.Do(() => code.Enabled));
+            Assert.Equal(2L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM COMMODITY")));
         }
     }
 }

@@ -188,7 +188,6 @@ namespace MasterTables.Tests
             Ui.StartClick(form, "btnDownWs");
             Ui.Answer("          Last Updated", DialogResult.OK);
             Ui.Idle();
-            Ui.Answer("", DialogResult.OK);
             Assert.Contains(": 2", Ui.Answer("          Update with Portal", DialogResult.OK));
             Assert.Contains("successfully", Ui.Answer("          Update with Portal", DialogResult.OK));
             Assert.Equal("V2|PVOY1|2026-06-01|2026-06-02", Row("SCN1"));
@@ -228,9 +227,8 @@ namespace MasterTables.Tests
         [Fact]
         public void RefusedAccessRightDeniesTheAction()
         {
-            frmSCN form = Open();
-            Ui.SelectRow(form, "dbGrid", "SCN1");
-            Ui.ClickEachRefusedAction(form, form.accessRight);
+            frmSCN form = Ui.Do(() => new frmSCN());
+            Ui.ClickEachRefusedAction(form, form.accessRight, "SCN1");
             Assert.Equal("V1|VOY1|2026-03-05|2026-03-07", Row("SCN1"));
             Assert.Equal("2", Ui.GetText(form, "lblCount"));
         }

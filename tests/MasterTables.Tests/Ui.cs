@@ -96,17 +96,21 @@ namespace MasterTables.Tests
         }
 
         /// <summary>
-        /// Waits for the dialog with this caption, answers it and gives back its message text.
+        /// Waits for the dialog with this caption, answers it and gives back its message text. The
+        /// dialog must belong to the UI thread, as the windows it stands over do.
         /// </summary>
         public static string Answer(string caption, DialogResult result)
         {
             Form dialog = WaitForm(f => f.Text == caption);
-            return Do(() =>
+            bool offThread = Do(() => dialog.InvokeRequired);
+            string message = Do(() =>
             {
                 FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 dialog.DialogResult = result;
                 return text == null ? "" : (string)text.GetValue(dialog);
             });
+            Assert.False(offThread, "The dialog \"" + caption.Trim() + "\" is shown off the UI thread");
+            return message;
         }
 
         public static T Find<T>(Control root, string name) where T : Control
@@ -127,10 +131,14 @@ namespace MasterTables.Tests
             Start(() => PerformClick(target));
         }
 
-        /// <summary>Refuses a screen's New, Edit, Delete and Print rights, then checks that each button answers "Access Denied!".</summary>
-        public static void ClickEachRefusedAction(Control form, AccessRights rights)
+        /// <summary>
+        /// Refuses a screen's New, Edit, Delete and Print rights before it is shown, as its caller
+        /// does, shows it with this grid row chosen, then checks that each button answers "Access Denied!".
+        /// </summary>
+        public static void ClickEachRefusedAction(Form form, AccessRights rights, string row)
         {
-            Do(() => { rights.New = 0; rights.Edit = 0; rights.Delete = 0; rights.Print = 0; });
+            Do(() => { rights.Access = 1; rights.New = 0; rights.Edit = 0; rights.Delete = 0; rights.Print = 0; form.Show(); });
+            SelectRow(form, "dbGrid", row);
             foreach (string action in new[] { "New", "Edit", "Delete", "Print" })
             {
                 StartClick(form, action == "Delete" ? "btnDel" : "btn" + action);
@@ -186,8 +194,8 @@ namespace MasterTables.Tests
             });
         }
 
-        /// <summary>Picks, in the open lookup dialog, the row showing this text, and confirms it.</summary>
-        public static void Lookup(string text)
+        /// <summary>Picks, in the open lookup dialog, the row showing this text, confirms it and gives the dialog back.</summary>
+        public static Form Lookup(string text)
         {
             Form lookup = WaitForm(f => f is SolvoRio.StdRef.InterUtility.frmLookup);
             DataGridView list = Find<DataGridView>(lookup, "dgvLookup");
@@ -195,6 +203,7 @@ namespace MasterTables.Tests
                 .First(c => Convert.ToString(c.FormattedValue) == text));
             Click(lookup, "btnOK");
             Idle();
+            return lookup;
         }
 
         /// <summary>Presses Print, and gives back the header of the print preview it opens.</summary>
