@@ -210,10 +210,9 @@ namespace SolvoRio.StdLib.DBHelper
 
                 #endregion
 
-                // Only the changed rows are passed here. If the DataSet has no changes, GetChanges
-                // returns null, Update throws, and the method returns false with the error
-                // recorded.
-                ad3.Update(ds.GetChanges(), TableName);
+                // The adapter sends only the table's changed rows and then marks them saved, so a
+                // second save does not send them again and a save with no changes succeeds.
+                ad3.Update(ds, TableName);
                 Cflag = true;
             }
             catch(Exception ex)
@@ -224,8 +223,8 @@ namespace SolvoRio.StdLib.DBHelper
 		}
 
         /// <summary>
-        /// Runs ad4 with whatever commands it holds at the time. This method does not reset them
-        /// first.
+        /// Saves the product table through ad4, after resetting the shared commands for
+        /// TRD_PRODUCT.
         /// </summary>
         public bool UpdateTable4(string TableName)
 		{
@@ -234,6 +233,7 @@ namespace SolvoRio.StdLib.DBHelper
 
             try
             {
+                SetTraderPartnerProductSqlCommand();
                 ad4.Update(ds, TableName);
                 Cflag = true;
             }
@@ -245,7 +245,7 @@ namespace SolvoRio.StdLib.DBHelper
 		}
         
 	    /// <summary>
-	    /// Saves the product table through ad6, after calling the product command setup.
+	    /// Saves the product table through ad4, the adapter that the product command setup fills.
 	    /// </summary>
 	    public bool UpdateTable6(string TableName)
 		{
@@ -259,7 +259,7 @@ namespace SolvoRio.StdLib.DBHelper
                 
 				#endregion
 
-				ad6.Update(ds, TableName);
+				ad4.Update(ds, TableName);
 				Cflag = true;
 			}
 			catch(Exception ex)
@@ -309,14 +309,13 @@ namespace SolvoRio.StdLib.DBHelper
             ad1.InsertCommand = cmdInsert;
             #endregion
             #region "cmdEdit"
-            // TRADER is matched on its current value, while ROC_NO is matched on the value it had
-            // when the row was loaded. This lets an edit change ROC_NO and still find the row. A
-            // changed TRADER value will not match, so no row is updated.
+            // TRADER and ROC_NO are matched on the values they had when the row was loaded. This
+            // lets an edit change either one and still find the row.
             cmdUpdate.CommandText = @"UPDATE TRADER SET TRADER = @TRADER1, BRANCH = @BRANCH1, ROC_NO = @ROC_NO, NAME = @NAME, ADDRESS1 = @ADDRESS1, ADDRESS2 = @ADDRESS2, ADDRESS3 = @ADDRESS3, ADDRESS4 = @ADDRESS4 , 
                                                         AUTH_CODE = @AUTH_CODE, CATEGORY = @CATEGORY, ORG_TYPE = @ORG_TYPE, TEL_NO1 = @TEL_NO1, FAX_NO1 = @FAX_NO1, IMP_INCHARGE = @IMP_INCHARGE, IMP_NRIC = @IMP_NRIC,
                                                         IMP_STATUS = @IMP_STATUS, EXP_INCHARGE = @EXP_INCHARGE, EXP_NRIC = @EXP_NRIC, EXP_STATUS = @EXP_STATUS, TEL_NO2 = @TEL_NO2, FAX_NO2 = @FAX_NO2, EDIMAILBOX = @EDIMAILBOX,    
                                                         DEL_ADD1 = @DEL_ADD1, DEL_ADD2 = @DEL_ADD2, DEL_ADD3 = @DEL_ADD3, DEL_ADD4 = @DEL_ADD4, BILLTO = @BILLTO, ACTIVE = @ACTIVE, STATUS = @STATUS, STATUSDATE = @STATUSDATE, STATUSREMARK = @STATUSREMARK, EMAIL = @EMAIL1, LAST_UPDATE=getdate() 
-                                                 WHERE (TRADER = @TRADER1) AND (ROC_NO = @Original_ROC_NO)";
+                                                 WHERE (TRADER = @Original_TRADER1) AND (ROC_NO = @Original_ROC_NO)";
             SetTraderSqlCmdParameter(ref cmdUpdate);
             ad1.UpdateCommand = cmdUpdate;
             #endregion
@@ -342,12 +341,12 @@ namespace SolvoRio.StdLib.DBHelper
             ad3.InsertCommand = cmdInsert;
             #endregion
             #region "cmdEdit"
-            // BRANCH and STAFFNAME are both set and matched from the same current value. Editing
-            // either one therefore looks for the new key and updates no row.
+            // BRANCH and STAFFNAME are matched on the values they had when the row was loaded, so
+            // an edit of either one still finds the row.
             cmdUpdate.CommandText = @"UPDATE TRD_CONTACT SET BRANCH = @BRANCH3, STAFFNAME = @STAFFNAME, STAFFLEVEL = @STAFFLEVEL, 
                                                              EXT_LINE = @EXT_LINE, PHONE = @PHONE, 
 															 DEPARTMENT = @DEPARTMENT, RELIGION =@RELIGION, MAILLABEL = @MAILLABEL, EMAIL=@EMAIL3 
-                                                      WHERE (TRADER = @TRADER3) AND (BRANCH = @BRANCH3) AND (STAFFNAME = @STAFFNAME)";
+                                                      WHERE (TRADER = @TRADER3) AND (BRANCH = @Original_BRANCH3) AND (STAFFNAME = @Original_STAFFNAME)";
             SetTraderPartnerContactSqlCmdParameter(ref cmdUpdate);
             ad3.UpdateCommand = cmdUpdate;
             #endregion
@@ -372,7 +371,7 @@ namespace SolvoRio.StdLib.DBHelper
             #endregion
             #region "cmdEdit"
             cmdUpdate.CommandText = @"UPDATE TRD_DOC SET BRANCH = @BRANCH2, REF_NO = @REF_NO, ISSUE_DATE = @ISSUE_DATE, EXP_DATE = @EXP_DATE, DAYS = @DAYS
-								  WHERE (TRADER = @TRADER2) AND (BRANCH = @BRANCH2) AND (DOC_ID = @DOC_ID)";
+								  WHERE (TRADER = @TRADER2) AND (BRANCH = @Original_BRANCH2) AND (DOC_ID = @DOC_ID)";
             SetTraderPartnerDocSqlCmdParameter(ref cmdUpdate);
             ad2.UpdateCommand = cmdUpdate;
             #endregion
@@ -397,7 +396,7 @@ namespace SolvoRio.StdLib.DBHelper
             #endregion
             #region "cmdEdit"
             cmdUpdate.CommandText = @"UPDATE TRD_PRODUCT SET BRANCH = @BRANCH4, PRO_DESC1 = @PRO_DESC1, PRO_DESC2 = @PRO_DESC2, TARIFF_CODE = @TARIFF_CODE, ORIGIN = @ORIGIN, RATE_EXP = @RATE_EXP, SRATE_EXP = @SRATE_EXP, STAX_EXP = @STAX_EXP, WITHEXP = @WITHEXP
-								     WHERE (TRADER = @TRADER4) AND (BRANCH = @BRANCH4) AND (PRODUCT_ID = @PRODUCT_ID) ";
+								     WHERE (TRADER = @TRADER4) AND (BRANCH = @Original_BRANCH4) AND (PRODUCT_ID = @PRODUCT_ID) ";
             SetTraderPartnerProductSqlCmdParameter(ref cmdUpdate);
             ad4.UpdateCommand = cmdUpdate;
             #endregion
@@ -448,17 +447,19 @@ namespace SolvoRio.StdLib.DBHelper
             cmd.Parameters.Add(new SqlParameter("@DEL_ADD3", System.Data.SqlDbType.NVarChar, 35, "DEL_ADD3"));
             cmd.Parameters.Add(new SqlParameter("@DEL_ADD4", System.Data.SqlDbType.NVarChar, 35, "DEL_ADD4"));
             cmd.Parameters.Add(new SqlParameter("@BILLTO", System.Data.SqlDbType.NVarChar, 10, "BILLTO"));
-            // For fixed-size types such as Bit, DateTime, NText and Float, the size given is not
-            // used to cut the value.
+            // For fixed-size types such as Bit, DateTime and Float, the size given is not used to
+            // cut the value. NText is not fixed-size, so its size is left 0 and the whole remark
+            // is sent.
             cmd.Parameters.Add(new SqlParameter("@ACTIVE", System.Data.SqlDbType.Bit, 1, "ACTIVE"));
             cmd.Parameters.Add(new SqlParameter("@STATUS", System.Data.SqlDbType.NVarChar, 20, "STATUS"));
             cmd.Parameters.Add(new SqlParameter("@STATUSDATE", System.Data.SqlDbType.DateTime, 8, "STATUSDATE"));
-            cmd.Parameters.Add(new SqlParameter("@STATUSREMARK", System.Data.SqlDbType.NText, 16, "STATUSREMARK"));
+            cmd.Parameters.Add(new SqlParameter("@STATUSREMARK", System.Data.SqlDbType.NText, 0, "STATUSREMARK"));
             cmd.Parameters.Add(new SqlParameter("@EMAIL1", System.Data.SqlDbType.NVarChar, 50, "EMAIL"));
             
-            // This parameter reads the row's Original version, so the WHERE clause finds the
-            // stored ROC_NO even after the user edits it. An added row has no Original version,
-            // but the insert SQL never references this parameter.
+            // These parameters read the row's Original version, so the WHERE clause finds the
+            // stored TRADER and ROC_NO even after the user edits them. An added row has no
+            // Original version, but the insert SQL never references these parameters.
+            cmd.Parameters.Add(new SqlParameter("@Original_TRADER1", System.Data.SqlDbType.NVarChar, 10, ParameterDirection.Input, false, 0, 0, "TRADER", DataRowVersion.Original, null));
             cmd.Parameters.Add(new SqlParameter("@Original_ROC_NO", System.Data.SqlDbType.NVarChar, 17, ParameterDirection.Input, false, 0, 0, "ROC_NO", DataRowVersion.Original, null));
 
         }
@@ -479,6 +480,8 @@ namespace SolvoRio.StdLib.DBHelper
             cmd.Parameters.Add(new SqlParameter("@RELIGION", System.Data.SqlDbType.NVarChar, 14, "RELIGION"));
             cmd.Parameters.Add(new SqlParameter("@MAILLABEL", System.Data.SqlDbType.Bit, 1, "MAILLABEL"));
             cmd.Parameters.Add(new SqlParameter("@EMAIL3", System.Data.SqlDbType.NVarChar, 50, "EMAIL"));
+            cmd.Parameters.Add(new SqlParameter("@Original_BRANCH3", System.Data.SqlDbType.NVarChar, 3, ParameterDirection.Input, false, 0, 0, "BRANCH", DataRowVersion.Original, null));
+            cmd.Parameters.Add(new SqlParameter("@Original_STAFFNAME", System.Data.SqlDbType.NVarChar, 35, ParameterDirection.Input, false, 0, 0, "STAFFNAME", DataRowVersion.Original, null));
 
         }
 
@@ -495,6 +498,7 @@ namespace SolvoRio.StdLib.DBHelper
             cmd.Parameters.Add(new SqlParameter("@ISSUE_DATE", System.Data.SqlDbType.DateTime, 8, "ISSUE_DATE"));
             cmd.Parameters.Add(new SqlParameter("@EXP_DATE", System.Data.SqlDbType.DateTime, 8, "EXP_DATE"));
             cmd.Parameters.Add(new SqlParameter("@DAYS", System.Data.SqlDbType.Float, 8, "DAYS"));
+            cmd.Parameters.Add(new SqlParameter("@Original_BRANCH2", System.Data.SqlDbType.NVarChar, 3, ParameterDirection.Input, false, 0, 0, "BRANCH", DataRowVersion.Original, null));
 
         }
 
@@ -518,6 +522,7 @@ namespace SolvoRio.StdLib.DBHelper
 			cmd.Parameters.Add(new SqlParameter("@SRATE_EXP", System.Data.SqlDbType.Float, 8, "SRATE_EXP"));
 			cmd.Parameters.Add(new SqlParameter("@STAX_EXP", System.Data.SqlDbType.Float, 8, "STAX_EXP"));
             cmd.Parameters.Add(new SqlParameter("@WITHEXP", System.Data.SqlDbType.Bit, 1, "WITHEXP"));
+            cmd.Parameters.Add(new SqlParameter("@Original_BRANCH4", System.Data.SqlDbType.NVarChar, 3, ParameterDirection.Input, false, 0, 0, "BRANCH", DataRowVersion.Original, null));
 
         }
 

@@ -326,6 +326,7 @@ namespace SolvoRio.StdLib.MasterTables
 				lblCategory.Text = l.sSelected[1];
 	
 			}
+			l.Dispose();
 
 		}
 
@@ -342,6 +343,7 @@ namespace SolvoRio.StdLib.MasterTables
 				ucboOrganization.Text = l.sSelected[0];
 				lblOrgType.Text = l.sSelected[1];
 			}
+			l.Dispose();
 
 		}
 
@@ -387,13 +389,7 @@ namespace SolvoRio.StdLib.MasterTables
 		private void frmTrdPrtNew_Load(object sender, System.EventArgs e)
 		{
 
-			// Every right is set to 1 here, so the Edit check in btnSave_Click never blocks on
-			// this form.
-			accessRight.Access = 1;
-			accessRight.Edit = 1;
-			accessRight.Delete = 1;
-			accessRight.New = 1;
-			accessRight.Print = 1;
+			// accessRight is the list's, handed on when it opened this form.
 			
 			lblUser.Text = user;	
 			
@@ -522,33 +518,35 @@ namespace SolvoRio.StdLib.MasterTables
 
 			
 
+			bool bSaved = false;
 			if (_editForm == false)
 			{
 				// Pending contact rows go to the database before the trader row is written. The
 				// contact Save and Delete buttons only change the in-memory TRD_CONTACT table, so
 				// this is the one place those changes reach the database.
-				SaveContactAtHeader();
-				SaveTradingPartner();
+				bSaved = SaveContactAtHeader() && SaveTradingPartner();
 
 			}
 			else
 			{
-				SaveContactAtHeader();
-				UpdateTradingPartner();
+				bSaved = SaveContactAtHeader() && UpdateTradingPartner();
 
 			}
 
-			// The form closes once the save calls return, whether or not they succeeded. Their
-			// failures are only shown in message boxes, so the user sees an error and the form
-			// still closes.
-			Close();
+			// The form closes only when both saves succeeded. A failure is shown in a message box,
+			// stops the save there and leaves the form open with the user's entries.
+			if (bSaved)
+				Close();
 			
 		}
 
 
-		private void SaveContactAtHeader()
+		private bool SaveContactAtHeader()
 		{
-			sql.UpdateTable3("TRD_CONTACT");
+			if (sql.UpdateTable3("TRD_CONTACT"))
+				return true;
+			ra.StandardUI.raMsgBox.GeneralError(sql.GetErrorMsg, "Save");
+			return false;
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
@@ -675,7 +673,13 @@ namespace SolvoRio.StdLib.MasterTables
 				
 				sql.ds.Tables["TRADER"].Rows.Add(row);
 
-				sql.UpdateTable1("TRADER");
+				if (sql.UpdateTable1("TRADER") == false)
+				{
+					// The unsaved row is taken out again, so a later Save can add it afresh.
+					sql.ds.Tables["TRADER"].Rows.Remove(row);
+					ra.StandardUI.raMsgBox.GeneralError(sql.GetErrorMsg, "Save");
+					return bResult;
+				}
 
 				ra.StandardUI.raMsgBox.GeneralInformation("Save Successful", "Save");
 
@@ -740,14 +744,15 @@ namespace SolvoRio.StdLib.MasterTables
 				row["EMAIL"]   = txtEmail.Text.Trim();
 
 				
-				// The update message shows only when UpdateTable1 reports success. bResult is set
-				// to true either way.
+				// The update message shows only when UpdateTable1 reports success, and only then is
+				// bResult true.
 				if (sql.UpdateTable1("Trader") == true)
 				{
 					ra.StandardUI.raMsgBox.UpdateSuccessful();
+					bResult = true;
 				}
-
-				bResult = true;
+				else
+					ra.StandardUI.raMsgBox.GeneralError(sql.GetErrorMsg, "Save");
 
 			}
 			catch (Exception eX)
@@ -927,6 +932,7 @@ namespace SolvoRio.StdLib.MasterTables
 				uCboDepartment.Text = l.sSelected[0];
 				lbltp2Dept.Text = l.sSelected[1];
 			}
+			l.Dispose();
 
 		}
 	
@@ -1120,17 +1126,8 @@ namespace SolvoRio.StdLib.MasterTables
 
 			try
 			{
-				EnableControlButton(true);
-				EnableControl(true);
-				btnSaveContact.Enabled = false;
-				btnCancelContact.Enabled = false;
-				btnRefreshContact.Enabled = true;
-				lblModeContact.Visible = false;
-				gb1.Enabled = false;
-				txttp2Br.Enabled =true;
-				txttp2CP.Enabled = true;
-				// Validation runs after the buttons and gb1 have been reset. A failed check still
-				// leaves the panel closed, and the user has to press New again.
+				// Validation runs before the buttons and gb1 are reset, so a failed check leaves
+				// the panel open with what the user typed.
 				if (lAddContact == true)
 				{
 					if ( CheckMandatoryContact() == false)
@@ -1142,7 +1139,18 @@ namespace SolvoRio.StdLib.MasterTables
 					// Rows.Add would reject it through the primary key instead.
 					if(CheckContactExist() == false)
 						return;
-
+				}
+				EnableControlButton(true);
+				EnableControl(true);
+				btnSaveContact.Enabled = false;
+				btnCancelContact.Enabled = false;
+				btnRefreshContact.Enabled = true;
+				lblModeContact.Visible = false;
+				gb1.Enabled = false;
+				txttp2Br.Enabled =true;
+				txttp2CP.Enabled = true;
+				if (lAddContact == true)
+				{
 					SaveContact();
 					InitContactRec();
 					ugContact.Refresh();
@@ -1205,6 +1213,7 @@ namespace SolvoRio.StdLib.MasterTables
 			// RejectChanges drops every pending add, edit and delete, so the list shows the contacts
 			// as they are in the database.
 			sql.ds.Tables["TRD_CONTACT"].RejectChanges();
+			lblCount.Text = sql.ds.Tables["TRD_CONTACT"].Select().Length.ToString();
 			InitContactRec();
 			
 		}
@@ -1296,6 +1305,7 @@ namespace SolvoRio.StdLib.MasterTables
 				// The row is only added in memory; it reaches the database when the main Save
 				// calls SaveContactAtHeader.
 				sql.ds.Tables["TRD_CONTACT"].Rows.Add(row);
+				lblCount.Text = sql.ds.Tables["TRD_CONTACT"].Select().Length.ToString();
 
 				bResult = true;
 			}
@@ -1393,6 +1403,7 @@ namespace SolvoRio.StdLib.MasterTables
 					// row.Delete marks the row as deleted, which is only written out by the main
 					// Save. Refresh's RejectChanges brings the row back.
 					row.Delete();
+					lblCount.Text = sql.ds.Tables["TRD_CONTACT"].Select().Length.ToString();
 
 				}
 

@@ -538,9 +538,10 @@ namespace SolvoRio.StdLib.MasterTables
 
                 frmTrdPrtNew frmTrdPrt = new frmTrdPrtNew();
                 // This flag puts the editor in add mode. It receives the same sql object, so both
-                // forms share one dataset and connection.
+                // forms share one dataset and connection, and the list's access rights.
                 frmTrdPrt._newForm = true;
                 frmTrdPrt.sql = this.sql;
+                frmTrdPrt.accessRight = this.accessRight;
                 // The editor raises onTraderChange after a change, and RefreshGrid reloads the
                 // whole list in response.
                 frmTrdPrt.onTraderChange += new TraderOnChangeDeleg(this.RefreshGrid);
@@ -620,16 +621,17 @@ namespace SolvoRio.StdLib.MasterTables
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     //Delete Row
-                    SqlCommand sqlCommand = sql.GetConnection.CreateCommand();
-
-                    // The values are passed as parameters, so quotes in a trader code cannot
-                    // change the statement.
-                    sqlCommand.CommandText = "DELETE FROM trader WHERE trader = @trader and roc_no = @roc_no ";
-                    sqlCommand.Parameters.AddWithValue("@trader", TraderCode);
-                    sqlCommand.Parameters.AddWithValue("@roc_no", ROCNo);
-                    // This runs straight against the connection from sql, not through the dataset,
-                    // so the grid is reloaded afterwards to drop the row.
-                    sqlCommand.ExecuteNonQuery();
+                    using (SqlCommand sqlCommand = sql.GetConnection.CreateCommand())
+                    {
+                        // The values are passed as parameters, so quotes in a trader code cannot
+                        // change the statement.
+                        sqlCommand.CommandText = "DELETE FROM trader WHERE trader = @trader and roc_no = @roc_no ";
+                        sqlCommand.Parameters.AddWithValue("@trader", TraderCode);
+                        sqlCommand.Parameters.AddWithValue("@roc_no", ROCNo);
+                        // This runs straight against the connection from sql, not through the dataset,
+                        // so the grid is reloaded afterwards to drop the row.
+                        sqlCommand.ExecuteNonQuery();
+                    }
 
                     RefreshGrid();
                     MessageBox.Show("Data has been successfully removed!");
@@ -837,6 +839,7 @@ namespace SolvoRio.StdLib.MasterTables
 				// ROC number set above.
 				frmNewTrdPrt._editForm = true;
                 frmNewTrdPrt.sql = this.sql;
+                frmNewTrdPrt.accessRight = this.accessRight;
                 frmNewTrdPrt.onTraderChange += new TraderOnChangeDeleg(this.RefreshGrid);
                 frmNewTrdPrt.Show();
              }
@@ -929,7 +932,9 @@ namespace SolvoRio.StdLib.MasterTables
                     return lblnOk;
                 }
 
-                if (sql.UpdateTable1("TRADER") == true)
+                // The table is written once, and its result decides the message and the return.
+                lblnOk = sql.UpdateTable1("TRADER");
+                if (lblnOk == true)
                 {
                     // An empty _code only re-enables the data group, without any message.
                     if (_code.ToString() == "")
@@ -944,13 +949,12 @@ namespace SolvoRio.StdLib.MasterTables
                     }
                 }
 
-                if (sql.UpdateTable1("TRADER") == false)
+                if (lblnOk == false)
                 {
                     raMsgBox.GeneralError(sql.GetErrorMsg, "Save Trader");
                     lblCount.Text = sql.ds.Tables["TRADER"].Rows.Count.ToString().Trim();
                     lblMode.Visible = false;
                 }
-                lblnOk = true;
             }
             catch (Exception exc)
             {

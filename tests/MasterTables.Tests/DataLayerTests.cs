@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using SolvoRio.StdLib.DBHelper;
 using Xunit;
 
@@ -64,6 +65,58 @@ namespace MasterTables.Tests
             sql.ds.Tables["STUFFPT"].Rows.Add(row);
             Assert.False(sql.UpdateTable("STUFFPT"));
             Assert.Contains("duplicate", sql.GetErrorMsg, StringComparison.OrdinalIgnoreCase);
+        }
+
+        [Fact]
+        public void ContactsSaveWithNoChangesAndSavedContactsAreNotSentAgain()
+        {
+            Db.Clear("TRD_CONTACT");
+            TradingPartnerDBCls sql = new TradingPartnerDBCls();
+            Assert.True(sql.OpenTraderPartnerContact(""), sql.GetErrorMsg);
+            Assert.True(sql.UpdateTable3("TRD_CONTACT"), sql.GetErrorMsg);
+            DataTable contacts = sql.ds.Tables["TRD_CONTACT"];
+            contacts.Rows.Add("K1", "KL", "ALI");
+            Assert.True(sql.UpdateTable3("TRD_CONTACT"), sql.GetErrorMsg);
+            contacts.Rows.Add("K1", "KL", "SITI");
+            Assert.True(sql.UpdateTable3("TRD_CONTACT"), sql.GetErrorMsg);
+            Assert.Equal("ALI;SITI", Db.Scalar("SELECT group_concat(STAFFNAME, ';') FROM TRD_CONTACT"));
+        }
+
+        [Fact]
+        public void KeyEditsAreWrittenToTheRowsTheyWereLoadedFrom()
+        {
+            Db.Clear("TRADER", "TRD_CONTACT", "TRD_DOC", "TRD_PRODUCT");
+            Db.Run("INSERT INTO TRADER(TRADER, ROC_NO) VALUES ('K1', 'R1')",
+                   "INSERT INTO TRD_CONTACT(TRADER, BRANCH, STAFFNAME) VALUES ('K1', 'KL', 'ALI')",
+                   "INSERT INTO TRD_DOC(TRADER, DOC_ID, BRANCH) VALUES ('K1', 'D1', 'KL')",
+                   "INSERT INTO TRD_PRODUCT(TRADER, PRODUCT_ID, BRANCH) VALUES ('K1', 'P1', 'KL'), ('K1', 'P2', 'KL')");
+            TradingPartnerDBCls sql = new TradingPartnerDBCls();
+            Assert.True(sql.OpenTradingPartner(""), sql.GetErrorMsg);
+            Assert.True(sql.OpenTraderPartnerContact(""), sql.GetErrorMsg);
+            new SqlDataAdapter("SELECT * FROM TRD_DOC", sql.GetConnection).Fill(sql.ds, "TRD_DOC");
+            new SqlDataAdapter("SELECT * FROM TRD_PRODUCT", sql.GetConnection).Fill(sql.ds, "TRD_PRODUCT");
+            string remark = "A STATUS REMARK LONGER THAN SIXTEEN CHARACTERS";
+
+            DataRow trader = sql.ds.Tables["TRADER"].Rows[0];
+            trader["TRADER"] = "K2";
+            trader["STATUSREMARK"] = remark;
+            Assert.True(sql.UpdateTable1("TRADER"), sql.GetErrorMsg);
+            Assert.Equal("K2|" + remark, Db.Scalar("SELECT TRADER || '|' || STATUSREMARK FROM TRADER"));
+
+            sql.ds.Tables["TRD_CONTACT"].Rows[0]["BRANCH"] = "PG";
+            sql.ds.Tables["TRD_CONTACT"].Rows[0]["STAFFNAME"] = "SITI";
+            Assert.True(sql.UpdateTable3("TRD_CONTACT"), sql.GetErrorMsg);
+            Assert.Equal("PG:SITI", Db.Scalar("SELECT BRANCH || ':' || STAFFNAME FROM TRD_CONTACT"));
+
+            sql.ds.Tables["TRD_DOC"].Rows[0]["BRANCH"] = "PG";
+            Assert.True(sql.UpdateTable2("TRD_DOC"), sql.GetErrorMsg);
+            Assert.Equal("PG", Db.Scalar("SELECT BRANCH FROM TRD_DOC"));
+
+            sql.ds.Tables["TRD_PRODUCT"].Rows[0]["BRANCH"] = "PG";
+            Assert.True(sql.UpdateTable4("TRD_PRODUCT"), sql.GetErrorMsg);
+            sql.ds.Tables["TRD_PRODUCT"].Rows[1]["BRANCH"] = "JB";
+            Assert.True(sql.UpdateTable6("TRD_PRODUCT"), sql.GetErrorMsg);
+            Assert.Equal("P1:PG;P2:JB", Db.Scalar("SELECT group_concat(P, ';') FROM (SELECT PRODUCT_ID || ':' || BRANCH AS P FROM TRD_PRODUCT ORDER BY PRODUCT_ID)"));
         }
 
         [Fact]

@@ -166,6 +166,7 @@ namespace MasterTables.Tests
             NewContact(editor, "SITI", "PG");
             Ui.Click(editor, "btnSaveContact");
             Assert.Contains("T001|PG|SITI|MANAGER|||", Ui.GridRows(editor, "ugContact"));
+            Assert.Equal("2", Ui.GetText(editor, "lblCount"));
             SaveEdited(editor);
             Assert.Equal("KL:ALI:CLERK;PG:SITI:MANAGER", Contacts());
         }
@@ -191,6 +192,7 @@ namespace MasterTables.Tests
             Ui.Answer("Delete Confirmation", DialogResult.Yes);
             Ui.Idle();
             Assert.Empty(Ui.GridRows(editor, "ugContact"));
+            Assert.Equal("0", Ui.GetText(editor, "lblCount"));
             SaveEdited(editor);
             Assert.Equal("", Contacts());
         }
@@ -214,6 +216,7 @@ namespace MasterTables.Tests
             Ui.Click(editor, "btnNewContact");
             Ui.Click(editor, "btnRefreshContact");
             Assert.Equal(new[] { "T001|KL|ALI|CLERK|||" }, Ui.GridRows(editor, "ugContact"));
+            Assert.Equal("1", Ui.GetText(editor, "lblCount"));
         }
 
         [Fact]
@@ -232,9 +235,10 @@ namespace MasterTables.Tests
             Ui.StartClick(editor, "pbLook");
             Ui.Lookup("SB");
             Ui.StartClick(editor, "pbtp2LookDept");
-            Ui.Lookup("ACC");
+            Form lookup = Ui.Lookup("ACC");
             string[] fields = { "ucboCategory", "lblCategory", "ucboOrganization", "lblOrgType", "uCboDepartment", "lbltp2Dept" };
             Assert.Equal("3|SHIPPING AGENT|SB|SDN BHD|ACC|ACCOUNTS", Texts(editor, fields));
+            Assert.True(Ui.Do(() => lookup.IsDisposed));
         }
 
         [Fact]
@@ -281,7 +285,9 @@ namespace MasterTables.Tests
             Ui.StartClick(editor, "btnSaveContact");
             Assert.Contains("Branch", Ui.Answer("Information", DialogResult.OK));
             Ui.Idle();
-            NewContact(editor, "ALI", "KL");
+            Assert.Equal("SITI|MANAGER", Texts(editor, "txttp2CP", "txttp2Pst"));
+            Ui.SetText(editor, "txttp2CP", "ALI");
+            Ui.SetText(editor, "txttp2Br", "KL");
             Ui.StartClick(editor, "btnSaveContact");
             Assert.Contains("already exist", Ui.Answer("Information", DialogResult.OK));
             Ui.Idle();
@@ -289,11 +295,43 @@ namespace MasterTables.Tests
         }
 
         [Fact]
-        public void ARefusedRightDeniesTheListsActions()
+        public void AFailedSaveIsShownAndKeepsTheEditorOpen()
+        {
+            frmTrdPrtNew editor = ContactTab("T002");
+            NewContact(editor, "SITI", "PG");
+            Ui.Click(editor, "btnSaveContact");
+            Ui.SetText(editor, "txtName", "BETA BARU");
+            Db.Run("INSERT INTO TRD_CONTACT(TRADER, BRANCH, STAFFNAME) VALUES ('T002', 'PG', 'SITI')");
+            Ui.StartClick(editor, "btnSave");
+            Assert.NotEqual("", Ui.Answer("Save", DialogResult.OK));
+            Ui.Idle();
+            Assert.True(Ui.Do(() => editor.Visible));
+            Db.Run("DELETE FROM TRD_CONTACT WHERE TRADER = 'T002'", "DELETE FROM TRADER WHERE TRADER = 'T002'");
+            Ui.StartClick(editor, "btnSave");
+            Assert.NotEqual("", Ui.Answer("Save", DialogResult.OK));
+            Ui.Idle();
+            Assert.True(Ui.Do(() => editor.Visible));
+            Assert.Equal("BETA BARU", Ui.GetText(editor, "txtName"));
+        }
+
+        [Fact]
+        public void TheEditorTakesTheListsRefusedEditRight()
         {
             frmTrdPrtNewList list = List();
-            Ui.SelectRow(list, "dbGrid", "T001");
-            Ui.ClickEachRefusedAction(list, list.accessRight);
+            Ui.Do(() => list.accessRight.Edit = 0);
+            frmTrdPrtNew editor = Editor(list, "btnNew");
+            Ui.SetText(editor, "txtCode", "T003");
+            Ui.StartClick(editor, "btnSave");
+            Assert.Equal("Access Denied!", Ui.Answer("Save Action", DialogResult.OK));
+            Ui.Idle();
+            Assert.Equal(2, Traders());
+        }
+
+        [Fact]
+        public void ARefusedRightDeniesTheListsActions()
+        {
+            frmTrdPrtNewList list = Ui.Do(() => new frmTrdPrtNewList());
+            Ui.ClickEachRefusedAction(list, list.accessRight, "T001");
             Assert.Equal(2, Traders());
         }
     }
