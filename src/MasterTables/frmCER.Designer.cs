@@ -179,7 +179,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.ucmbCurr.Size = new System.Drawing.Size(66, 21);
             this.ucmbCurr.TabIndex = 1;
             this.ucmbCurr.ValueMember = "";
-            this.ucmbCurr.TextChanged += new System.EventHandler(this.TextChanged);
+            this.ucmbCurr.TextChanged += new System.EventHandler(this.ucmbCurr_TextChanged);
             this.ucmbCurr.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.ucmbCurr_InitializeLayout);
             // 
             // dtpEndDate
@@ -545,7 +545,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.cboFind.Size = new System.Drawing.Size(146, 21);
             this.cboFind.TabIndex = 0;
             this.cboFind.ValueMember = "";
-            this.cboFind.TextChanged += new System.EventHandler(this.validated);
+            this.cboFind.TextChanged += new System.EventHandler(this.cboFind_TextChanged);
             this.cboFind.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.cboFind_InitializeLayout);
             // 
             // btnFind

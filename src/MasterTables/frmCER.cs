@@ -632,7 +632,7 @@ namespace SolvoRio.StdLib.MasterTables
         /// Each keystroke in the currency combo refreshes the description label from the
         /// DESCRIPTION column.
         /// </summary>
-        private void TextChanged(object sender, EventArgs e)
+        private void ucmbCurr_TextChanged(object sender, EventArgs e)
         {
             StdLib.StdMethod.InfraCellValueUtil.UltraComboBox_ValidatedUltraLabel(
                   ucmbCurr, lblCode, "DESCRIPTION");
@@ -695,10 +695,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.InitRec();
         }
 
-        /// <summary>
-        /// Despite its name, this handler is wired to the filter combo's TextChanged event.
-        /// </summary>
-        private void validated(object sender, EventArgs e)
+        private void cboFind_TextChanged(object sender, EventArgs e)
         {
             SolvoRio.StdLib.StdMethod.InfraCellValueUtil.UltraComboBox_ValidatedUltraLabel(
                   cboFind, null, "FILTER BY");
