@@ -66,7 +66,7 @@ namespace SolvoRio.StdLib.DBHelper
             @"INSERT INTO XRATE(CURRENCY, STRDATE, ENDDATE, IMPRATE, EXPRATE) 
                                     VALUES (@CURRENCY, @STARTDATE, @ENDDATE, @IMPRATE, @EXPRATE)";
 
-            this.SetCustomerExchangeRateSqlCmdParameter(ref cmdInsert);
+            this.SetCustomsExchangeRateSqlCmdParameter(ref cmdInsert);
             ad.InsertCommand = cmdInsert;
 
             // The WHERE uses the same parameters as the SET, taken from the row's current values,
@@ -75,17 +75,17 @@ namespace SolvoRio.StdLib.DBHelper
             @"UPDATE XRATE SET CURRENCY = @CURRENCY, STRDATE = @STARTDATE, ENDDATE = @ENDDATE, IMPRATE = @IMPRATE, EXPRATE = @EXPRATE, LAST_UPDATE=getdate()
                                                    WHERE (CURRENCY = @CURRENCY) AND (STRDATE = @STARTDATE)";
 
-            this.SetCustomerExchangeRateSqlCmdParameter(ref cmdUpdate);
+            this.SetCustomsExchangeRateSqlCmdParameter(ref cmdUpdate);
             ad.UpdateCommand = cmdUpdate;
 
             cmdDelete.CommandText = "DELETE FROM XRATE WHERE (CURRENCY = @CURRENCY) AND (STRDATE = @STARTDATE)";
 
-            this.SetCustomerExchangeRateSqlCmdParameter(ref cmdDelete);
+            this.SetCustomsExchangeRateSqlCmdParameter(ref cmdDelete);
             ad.DeleteCommand = cmdDelete;
         }
 
 
-        private void SetCustomerExchangeRateSqlCmdParameter(ref SqlCommand cmd)
+        private void SetCustomsExchangeRateSqlCmdParameter(ref SqlCommand cmd)
         {
             cmd.Connection = (SqlConnection)base.GetConnection;
             cmd.CommandType = CommandType.Text;
