@@ -70,7 +70,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.gbData = new System.Windows.Forms.GroupBox();
             this.dbGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.gbSearch = new System.Windows.Forms.GroupBox();
-            this.btnGroup = new Infragistics.Win.UltraWinGrid.UltraCombo();
+            this.cboGroup = new Infragistics.Win.UltraWinGrid.UltraCombo();
             this.gInfo = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
             this.txtFind = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.cboFind = new Infragistics.Win.UltraWinGrid.UltraCombo();
@@ -89,7 +89,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.gbData.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dbGrid)).BeginInit();
             this.gbSearch.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.btnGroup)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboGroup)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gInfo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtFind)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboFind)).BeginInit();
@@ -422,7 +422,7 @@ namespace SolvoRio.StdLib.MasterTables
             // 
             this.gbSearch.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.gbSearch.Controls.Add(this.btnGroup);
+            this.gbSearch.Controls.Add(this.cboGroup);
             this.gbSearch.Controls.Add(this.txtFind);
             this.gbSearch.Controls.Add(this.cboFind);
             this.gbSearch.Controls.Add(this.btnFind);
@@ -433,82 +433,82 @@ namespace SolvoRio.StdLib.MasterTables
             this.gbSearch.TabStop = false;
             this.gbSearch.Text = "Filter By";
             // 
-            // btnGroup
+            // cboGroup
             // 
-            this.btnGroup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnGroup.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.btnGroup.DataSource = this.gInfo;
+            this.cboGroup.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cboGroup.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            this.cboGroup.DataSource = this.gInfo;
             appearance10.BackColor = System.Drawing.SystemColors.Window;
             appearance10.BorderColor = System.Drawing.SystemColors.InactiveCaption;
-            this.btnGroup.DisplayLayout.Appearance = appearance10;
-            this.btnGroup.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
+            this.cboGroup.DisplayLayout.Appearance = appearance10;
+            this.cboGroup.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
             ultraGridColumn1.Header.VisiblePosition = 0;
             ultraGridColumn1.Width = 118;
             ultraGridBand1.Columns.AddRange(new object[] {
             ultraGridColumn1});
-            this.btnGroup.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
-            this.btnGroup.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
-            this.btnGroup.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            this.cboGroup.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
+            this.cboGroup.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.cboGroup.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
             appearance11.BackColor = System.Drawing.SystemColors.ActiveBorder;
             appearance11.BackColor2 = System.Drawing.SystemColors.ControlDark;
             appearance11.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
             appearance11.BorderColor = System.Drawing.SystemColors.Window;
-            this.btnGroup.DisplayLayout.GroupByBox.Appearance = appearance11;
+            this.cboGroup.DisplayLayout.GroupByBox.Appearance = appearance11;
             appearance12.ForeColor = System.Drawing.SystemColors.GrayText;
-            this.btnGroup.DisplayLayout.GroupByBox.BandLabelAppearance = appearance12;
-            this.btnGroup.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.cboGroup.DisplayLayout.GroupByBox.BandLabelAppearance = appearance12;
+            this.cboGroup.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
             appearance13.BackColor = System.Drawing.SystemColors.ControlLightLight;
             appearance13.BackColor2 = System.Drawing.SystemColors.Control;
             appearance13.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
             appearance13.ForeColor = System.Drawing.SystemColors.GrayText;
-            this.btnGroup.DisplayLayout.GroupByBox.PromptAppearance = appearance13;
-            this.btnGroup.DisplayLayout.MaxColScrollRegions = 1;
-            this.btnGroup.DisplayLayout.MaxRowScrollRegions = 1;
+            this.cboGroup.DisplayLayout.GroupByBox.PromptAppearance = appearance13;
+            this.cboGroup.DisplayLayout.MaxColScrollRegions = 1;
+            this.cboGroup.DisplayLayout.MaxRowScrollRegions = 1;
             appearance14.BackColor = System.Drawing.SystemColors.Window;
             appearance14.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.btnGroup.DisplayLayout.Override.ActiveCellAppearance = appearance14;
+            this.cboGroup.DisplayLayout.Override.ActiveCellAppearance = appearance14;
             appearance15.BackColor = System.Drawing.SystemColors.Highlight;
             appearance15.ForeColor = System.Drawing.SystemColors.HighlightText;
-            this.btnGroup.DisplayLayout.Override.ActiveRowAppearance = appearance15;
-            this.btnGroup.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
-            this.btnGroup.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.cboGroup.DisplayLayout.Override.ActiveRowAppearance = appearance15;
+            this.cboGroup.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.cboGroup.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
             appearance16.BackColor = System.Drawing.SystemColors.Window;
-            this.btnGroup.DisplayLayout.Override.CardAreaAppearance = appearance16;
+            this.cboGroup.DisplayLayout.Override.CardAreaAppearance = appearance16;
             appearance17.BorderColor = System.Drawing.Color.Silver;
             appearance17.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
-            this.btnGroup.DisplayLayout.Override.CellAppearance = appearance17;
-            this.btnGroup.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
-            this.btnGroup.DisplayLayout.Override.CellPadding = 0;
+            this.cboGroup.DisplayLayout.Override.CellAppearance = appearance17;
+            this.cboGroup.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
+            this.cboGroup.DisplayLayout.Override.CellPadding = 0;
             appearance18.BackColor = System.Drawing.SystemColors.Control;
             appearance18.BackColor2 = System.Drawing.SystemColors.ControlDark;
             appearance18.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
             appearance18.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
             appearance18.BorderColor = System.Drawing.SystemColors.Window;
-            this.btnGroup.DisplayLayout.Override.GroupByRowAppearance = appearance18;
+            this.cboGroup.DisplayLayout.Override.GroupByRowAppearance = appearance18;
             appearance19.TextHAlign = Infragistics.Win.HAlign.Left;
-            this.btnGroup.DisplayLayout.Override.HeaderAppearance = appearance19;
-            this.btnGroup.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortSingle;
-            this.btnGroup.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            this.cboGroup.DisplayLayout.Override.HeaderAppearance = appearance19;
+            this.cboGroup.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortSingle;
+            this.cboGroup.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
             appearance20.BackColor = System.Drawing.SystemColors.Window;
             appearance20.BorderColor = System.Drawing.Color.Silver;
-            this.btnGroup.DisplayLayout.Override.RowAppearance = appearance20;
-            this.btnGroup.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
+            this.cboGroup.DisplayLayout.Override.RowAppearance = appearance20;
+            this.cboGroup.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.False;
             appearance21.BackColor = System.Drawing.SystemColors.ControlLight;
-            this.btnGroup.DisplayLayout.Override.TemplateAddRowAppearance = appearance21;
-            this.btnGroup.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
-            this.btnGroup.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
-            this.btnGroup.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.btnGroup.DisplayMember = "";
-            this.btnGroup.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnGroup.LimitToList = true;
-            this.btnGroup.Location = new System.Drawing.Point(536, 24);
-            this.btnGroup.Name = "btnGroup";
-            this.btnGroup.Size = new System.Drawing.Size(136, 21);
-            this.btnGroup.TabIndex = 10;
-            this.btnGroup.Text = "Text";
-            this.btnGroup.ValueMember = "";
-            this.btnGroup.ValueChanged += new System.EventHandler(this.btnGroup_ValueChanged);
-            this.btnGroup.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.btnGroup_InitializeLayout);
+            this.cboGroup.DisplayLayout.Override.TemplateAddRowAppearance = appearance21;
+            this.cboGroup.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.cboGroup.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.cboGroup.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.cboGroup.DisplayMember = "";
+            this.cboGroup.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboGroup.LimitToList = true;
+            this.cboGroup.Location = new System.Drawing.Point(536, 24);
+            this.cboGroup.Name = "cboGroup";
+            this.cboGroup.Size = new System.Drawing.Size(136, 21);
+            this.cboGroup.TabIndex = 10;
+            this.cboGroup.Text = "Text";
+            this.cboGroup.ValueMember = "";
+            this.cboGroup.ValueChanged += new System.EventHandler(this.cboGroup_ValueChanged);
+            this.cboGroup.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.cboGroup_InitializeLayout);
             // 
             // gInfo
             // 
@@ -615,7 +615,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.gbData.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dbGrid)).EndInit();
             this.gbSearch.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.btnGroup)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboGroup)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gInfo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtFind)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboFind)).EndInit();
@@ -658,7 +658,7 @@ namespace SolvoRio.StdLib.MasterTables
         private Infragistics.Win.UltraWinEditors.UltraNumericEditor uneExpRate;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button btnDownWs;
-        private Infragistics.Win.UltraWinGrid.UltraCombo btnGroup;
+        private Infragistics.Win.UltraWinGrid.UltraCombo cboGroup;
         private Infragistics.Win.UltraWinDataSource.UltraDataSource gInfo;
     }
 }

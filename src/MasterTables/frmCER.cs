@@ -784,18 +784,18 @@ namespace SolvoRio.StdLib.MasterTables
             else ra.StandardUI.raMsgBox.GeneralInformation("Table successfully updated.", "          Update with Portal");
         }
 
-        private void btnGroup_InitializeLayout(object sender, UltraWinGrid.InitializeLayoutEventArgs e)
+        private void cboGroup_InitializeLayout(object sender, UltraWinGrid.InitializeLayoutEventArgs e)
         {
-            btnGroup.Text = "Default";
-            this.btnGroup.DisplayLayout.CopyFrom(SolvoRio.StdLib.StdMethod.InfraCellValueUtil.GetUltraComboLayout());
+            cboGroup.Text = "Default";
+            this.cboGroup.DisplayLayout.CopyFrom(SolvoRio.StdLib.StdMethod.InfraCellValueUtil.GetUltraComboLayout());
         }
 
-        private void btnGroup_ValueChanged(object sender, EventArgs e)
+        private void cboGroup_ValueChanged(object sender, EventArgs e)
         {
             // The group-by choice is read from the combo text, so these strings must match the
             // gInfo rows exactly. Any other text, including "Default", returns the grid to a flat
             // list.
-            if (this.btnGroup.Text.ToString() == "CURRENCY CODE")
+            if (this.cboGroup.Text.ToString() == "CURRENCY CODE")
             {
                 this.dbGrid.DisplayLayout.Bands[0].ResetSortedColumns();
                 this.dbGrid.DisplayLayout.ViewStyleBand = UltraWinGrid.ViewStyleBand.OutlookGroupBy;
@@ -803,7 +803,7 @@ namespace SolvoRio.StdLib.MasterTables
                 // sorted ascending and start date descending.
                 this.dbGrid.DisplayLayout.Bands[0].SortedColumns.Add("CURRENCY", false, true);
             }
-            else if (this.btnGroup.Text.ToString() == "START DATE")
+            else if (this.cboGroup.Text.ToString() == "START DATE")
             {
                 this.dbGrid.DisplayLayout.Bands[0].ResetSortedColumns();
                 this.dbGrid.DisplayLayout.ViewStyleBand = UltraWinGrid.ViewStyleBand.OutlookGroupBy;

@@ -127,7 +127,7 @@ namespace MasterTables.Tests
             Db.Run("INSERT INTO XRATE(CURRENCY, STRDATE, ENDDATE, IMPRATE, EXPRATE) VALUES ('EUR', '2026-12-01', '2026-12-31', 5.1, 5.0)",
                    "INSERT INTO XRATE(CURRENCY, STRDATE, ENDDATE, IMPRATE, EXPRATE) VALUES ('USD', '2026-11-01', '2026-11-30', 4.2, 4.1)");
             frmCER form = Ui.Open<frmCER>("btnCER");
-            ComboBox group = (ComboBox)Ui.Find<Control>(form, "btnGroup").Controls[0];
+            ComboBox group = (ComboBox)Ui.Find<Control>(form, "cboGroup").Controls[0];
             Ui.Do(() => group.SelectedIndex = group.Items.IndexOf("CURRENCY CODE"));
             Assert.StartsWith("Currency Code : EUR (1 item)", Ui.GridRows(form, "dbGrid")[0]);
             Ui.Do(() => group.SelectedIndex = group.Items.IndexOf("START DATE"));
