@@ -668,7 +668,7 @@ namespace SolvoRio.StdLib.MasterTables
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnExit, (int)Buttons.Exit);
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDel, (int)Buttons.Delete);
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnSave, (int)Buttons.Save);
-				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnEdit, (int)CustomImageButton.Download);
+				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnEdit, (int)CustomImageButton.Edit);
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnCancel, (int)Buttons.Cancel);
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnPrint, (int)Buttons.Print);
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnRefresh, (int)CustomImageButton.Refresh);
@@ -1140,17 +1140,17 @@ namespace SolvoRio.StdLib.MasterTables
 				this.dbGrid.DisplayLayout.Bands[0].Columns[i].CellActivation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
 			}
 
-			Infragistics.Win.ValueList dc_Color = new Infragistics.Win.ValueList();
+			Infragistics.Win.ValueList valVessel = new Infragistics.Win.ValueList();
 
 			// Each vessel row maps its first column to the text of its second, so column 1 of the
 			// grid shows that second value instead of the stored first value.
 			DataRow[] dr = this.sql.ds.Tables["VESSEL"].Select();
 			for(int i = 0; i < dr.Length; i++)
 			{
-				dc_Color.ValueListItems.Add( dr[i][0].ToString(), dr[i][1].ToString());
+				valVessel.ValueListItems.Add( dr[i][0].ToString(), dr[i][1].ToString());
 			}
 
-			e.Layout.Bands[0].Columns[1].ValueList = dc_Color;
+			e.Layout.Bands[0].Columns[1].ValueList = valVessel;
 
 		}
 

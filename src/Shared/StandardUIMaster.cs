@@ -7,7 +7,7 @@ namespace SolvoRio.StdRef.RAStandardUI
     public enum btnLEnum { btnNew = 0, btnSave = 1, btnDel = 2, btnCancel = 3, btnExit = 4, btnPrint = 5, btnEdit = 19, btnRefresh = 20 }
     public enum btnSEnum { btnOK = 1 }
     public enum Buttons { New = 0, Save = 1, Delete = 2, Cancel = 3, Exit = 4, Print = 5 }
-    public enum CustomImageButton { Download = 19, Refresh = 20 }
+    public enum CustomImageButton { Edit = 19, Refresh = 20 }
     public enum HorizontalButtons { Get = 1 }
     public enum BtnStd { btnNew = 0, btnSave = 1, btnDelete = 2, btnCancel = 3, btnExit = 4, btnEdit = 19, btnRefresh = 20 }
 
