@@ -807,7 +807,7 @@ namespace SolvoRio.StdLib.MasterTables
 
 
 
-		#region "---> Cash Registration Information Mechanism"
+		#region "--- Contacts ---"
 
 		private void lblText()
 		{
@@ -1014,7 +1014,7 @@ namespace SolvoRio.StdLib.MasterTables
 		/// Closing always raises onTraderChange so the caller's list is refreshed, even after Exit
 		/// without saving.
 		/// </summary>
-		private void ChangeStatusEntry_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		private void frmTrdPrtNew_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 
 			RefreshListing();
@@ -2452,7 +2452,7 @@ namespace SolvoRio.StdLib.MasterTables
 			this.Text = "Trading Partner Maintenance";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.Load += new System.EventHandler(this.frmTrdPrtNew_Load);
-			this.Closing += new System.ComponentModel.CancelEventHandler(this.ChangeStatusEntry_Closing);
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmTrdPrtNew_Closing);
 			this.ultraTabPageControl1.ResumeLayout(false);
 			this.gbData1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.txtEmail)).EndInit();
