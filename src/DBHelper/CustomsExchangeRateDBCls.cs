@@ -87,7 +87,7 @@ namespace SolvoRio.StdLib.DBHelper
 
         private void SetCustomsExchangeRateSqlCmdParameter(ref SqlCommand cmd)
         {
-            cmd.Connection = (SqlConnection)base.GetConnection;
+            cmd.Connection = base.GetConnection;
             cmd.CommandType = CommandType.Text;
             cmd.Parameters.Add(new SqlParameter("@CURRENCY", SqlDbType.NVarChar, 3, "CURRENCY"));
             // The source column is STARTDATE while the table column is STRDATE; the DataSet column
@@ -106,7 +106,7 @@ namespace SolvoRio.StdLib.DBHelper
             {
                 SqlCommand cmd = new SqlCommand();
                 cmd.CommandText = SQLStatement;
-                cmd.Connection = (SqlConnection)base.GetConnection;
+                cmd.Connection = base.GetConnection;
                 // ExecuteScalar returns the first column of the first row; the cast throws when no
                 // row comes back, the value is DBNull or it is not an int, and the catch then
                 // leaves Output unchanged and returns false.

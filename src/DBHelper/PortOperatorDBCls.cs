@@ -97,7 +97,7 @@ namespace SolvoRio.StdLib.DBHelper
         /// </summary>
         private void SetPortOperatorSqlCmdParameter(ref SqlCommand cmd)
         {
-            cmd.Connection = (SqlConnection)GetConnection;
+            cmd.Connection = GetConnection;
             cmd.CommandType = CommandType.Text;
             cmd.Parameters.Add(new SqlParameter("@CODE", SqlDbType.NVarChar, 6, "CODE"));
             cmd.Parameters.Add(new SqlParameter("@DESCRIPTION", SqlDbType.NVarChar, 35, "DESCRIPTION"));
@@ -116,7 +116,7 @@ namespace SolvoRio.StdLib.DBHelper
 
                 SqlCommand cmd = new SqlCommand();
                 cmd.CommandText = SQLStatement;
-                cmd.Connection = (SqlConnection)GetConnection;
+                cmd.Connection = GetConnection;
 
                 // The cast throws unless the first column is an int; a null result from no rows
                 // also ends up in the catch.

@@ -90,7 +90,7 @@ namespace SolvoRio.StdLib.DBHelper
         /// </summary>
         private void SetProductCodeSqlCmdParameter(ref SqlCommand cmd)
         {
-          cmd.Connection = (SqlConnection)(this.GetConnection);
+          cmd.Connection = this.GetConnection;
           cmd.CommandType = CommandType.Text;
 
           cmd.Parameters.Add(new SqlParameter("@CODE", SqlDbType.NVarChar,20 ,"CODE")); 
@@ -113,7 +113,7 @@ namespace SolvoRio.StdLib.DBHelper
 	       {
 		        SqlCommand cmd = new SqlCommand();
 		        cmd.CommandText = SQLStatement ;
-		        cmd.Connection = (SqlConnection)(this.GetConnection);
+		        cmd.Connection = this.GetConnection;
 		        // The cast throws when the query returns no row (null) or a non-int type such as
 		        // bigint; the catch then returns false and leaves Output unchanged.
 		        Output =   (int)cmd.ExecuteScalar();

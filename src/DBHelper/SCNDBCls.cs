@@ -87,7 +87,7 @@ namespace SolvoRio.StdLib.DBHelper
         //SqlCommand Parameter
         private void SetSCNSqlCmdParameter(ref SqlCommand cmd)
         {
-            cmd.Connection = (SqlConnection)GetConnection;
+            cmd.Connection = GetConnection;
             cmd.CommandType = CommandType.Text;
 
             // Source columns map DataTable column names, including ones with spaces, so the table
@@ -106,7 +106,7 @@ namespace SolvoRio.StdLib.DBHelper
             {
                 SqlCommand cmd = new SqlCommand();
                 cmd.CommandText = SQLStatement;
-                cmd.Connection = (SqlConnection)GetConnection;
+                cmd.Connection = GetConnection;
                 // The cast throws when the query returns null, DBNull or a non-int type, which the
                 // catch turns into false with Output unchanged.
                 Output = (int) cmd.ExecuteScalar();

@@ -412,7 +412,7 @@ namespace SolvoRio.StdLib.DBHelper
         #region "SET SQLCmdParameter"
         private void SetTraderSqlCmdParameter(ref SqlCommand cmd)
         {
-            cmd.Connection = (SqlConnection)GetConnection;
+            cmd.Connection = GetConnection;
             cmd.CommandType = System.Data.CommandType.Text;
 
             // The parameter list is cleared first because the same command object is rebuilt on
@@ -466,7 +466,7 @@ namespace SolvoRio.StdLib.DBHelper
 
         private void SetTraderPartnerContactSqlCmdParameter(ref SqlCommand cmd)
         {
-            cmd.Connection = (SqlConnection)GetConnection;
+            cmd.Connection = GetConnection;
             cmd.CommandType = System.Data.CommandType.Text;
 
             cmd.Parameters.Clear();
@@ -487,7 +487,7 @@ namespace SolvoRio.StdLib.DBHelper
 
         private void SetTraderPartnerDocSqlCmdParameter(ref SqlCommand cmd)
         {
-            cmd.Connection = (SqlConnection)GetConnection;
+            cmd.Connection = GetConnection;
             cmd.CommandType = System.Data.CommandType.Text;
 
             cmd.Parameters.Clear();
@@ -507,7 +507,7 @@ namespace SolvoRio.StdLib.DBHelper
         /// </summary>
         private void SetTraderPartnerProductSqlCmdParameter(ref SqlCommand cmd)
 		{
-            cmd.Connection = (SqlConnection)GetConnection;
+            cmd.Connection = GetConnection;
             cmd.CommandType = System.Data.CommandType.Text;
 
 			cmd.Parameters.Clear();
@@ -545,7 +545,7 @@ namespace SolvoRio.StdLib.DBHelper
 				cmd.CommandText = SQLStatement;
 				// The SQL text runs exactly as given, with no parameters. Callers must build it
 				// completely themselves.
-				cmd.Connection = (SqlConnection)GetConnection;
+				cmd.Connection = GetConnection;
 				
 				// A query returning no row gives null, and a bigint or decimal result gives a
 				// boxed non-int. Either way the cast throws and the method returns false. Numbers
@@ -574,7 +574,7 @@ namespace SolvoRio.StdLib.DBHelper
 				SqlCommand cmd = new SqlCommand();
 
 				cmd.CommandText = SQLStatement;
-                cmd.Connection = (SqlConnection)GetConnection;
+                cmd.Connection = GetConnection;
                 
 				Output= (int)cmd.ExecuteScalar();
 				Cflag=true;
@@ -600,7 +600,7 @@ namespace SolvoRio.StdLib.DBHelper
 				SqlCommand cmd = new SqlCommand();
 
 				cmd.CommandText = SQLStatement;
-				cmd.Connection = (SqlConnection)GetConnection;
+				cmd.Connection = GetConnection;
 				
 				cmd.ExecuteNonQuery();
 				Cflag=true;
@@ -626,7 +626,7 @@ namespace SolvoRio.StdLib.DBHelper
 				SqlCommand cmd = new SqlCommand();
 
 				cmd.CommandText = SQLStatement;
-				cmd.Connection = (SqlConnection)GetConnection;
+				cmd.Connection = GetConnection;
 				
 				Output= (int)cmd.ExecuteScalar();
 				Cflag=true;
@@ -652,7 +652,7 @@ namespace SolvoRio.StdLib.DBHelper
 				SqlCommand cmd = new SqlCommand();
 
 				cmd.CommandText = SQLStatement;
-				cmd.Connection = (SqlConnection)GetConnection;
+				cmd.Connection = GetConnection;
 				
 				cmd.ExecuteNonQuery();
 				Cflag=true;
@@ -680,7 +680,7 @@ namespace SolvoRio.StdLib.DBHelper
 				SqlCommand cmd = new SqlCommand();
 
 				cmd.CommandText = SQLStatement;
-				cmd.Connection = (SqlConnection)GetConnection;
+				cmd.Connection = GetConnection;
 				
 				Output= (int)cmd.ExecuteScalar();
 				Cflag=true;
@@ -705,7 +705,7 @@ namespace SolvoRio.StdLib.DBHelper
 				SqlCommand cmd = new SqlCommand();
 
 				cmd.CommandText = SQLStatement;
-				cmd.Connection = (SqlConnection)GetConnection;
+				cmd.Connection = GetConnection;
 
 				cmd.ExecuteNonQuery();
 				Cflag=true;

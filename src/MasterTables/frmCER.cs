@@ -112,7 +112,7 @@ namespace SolvoRio.StdLib.MasterTables
         {
             try
             {
-                SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetFormProperties((Form)this, true);
+                SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetFormProperties(this, true);
 
                 Control[] CtrGB = new Control[4] { gbMain, gbSearch, gbData, gbButton };
                 SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetGroupBoxBackground(ref CtrGB);
