@@ -136,7 +136,7 @@ namespace SolvoRio.StdLib.MasterTables
                     (int)SolvoRio.StandardUI.StandardUIMaster.ButtonFormat.ePrint);
                 SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnRefresh,
                     (int)SolvoRio.StandardUI.StandardUIMaster.ButtonFormat.eRefresh);
-                SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnDownWs, 21);
+                SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnDownWs, (int)SolvoRio.StdRef.RAStandardUI.btnLEnum.btnPortal);
                 SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetHorizonBtn(ref this.btnFind,
                     (int)SolvoRio.StandardUI.StandardUIMaster.ButtonFormat.eFind);
             }

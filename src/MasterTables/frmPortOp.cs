@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Infragistics.Win.Misc;
 using SolvoRio.StdLib.StdMethod;
+using SolvoRio.StdRef.RAStandardUI;
 //************************************************//
 //Compiled Version   :   1.0.0.10
 //Revision  Date     :   28-12-2008
@@ -674,16 +675,16 @@ namespace SolvoRio.StdLib.MasterTables
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetGroupBoxBackground(ref groupBoxes);
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLblTitle_N_LblUserProperties(ref lblHeader);
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLblTitle_N_LblUserProperties(ref lblUser);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnNew, 0);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnExit, 4);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDel, 2);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnSave, 1);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnEdit, 19);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnCancel, 3);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnPrint, 5);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnRefresh, 20);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDownWs, 21);
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetHorizonBtn(ref btnFind, 1);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnNew, (int)btnLEnum.btnNew);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnExit, (int)btnLEnum.btnExit);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDel, (int)btnLEnum.btnDel);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnSave, (int)btnLEnum.btnSave);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnEdit, (int)btnLEnum.btnEdit);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnCancel, (int)btnLEnum.btnCancel);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnPrint, (int)btnLEnum.btnPrint);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnRefresh, (int)btnLEnum.btnRefresh);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDownWs, (int)btnLEnum.btnPortal);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetHorizonBtn(ref btnFind, (int)btnSEnum.btnOK);
 			}
 			catch(Exception ex)
 			{

@@ -1743,7 +1743,7 @@ namespace SolvoRio.StdLib.MasterTables
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnCancel, (int)(btnLEnum.btnCancel));
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnPrint,  (int)(btnLEnum.btnPrint));
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnRefresh, (int)(btnLEnum.btnRefresh));
-				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDownWs, 21);
+				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDownWs, (int)(btnLEnum.btnPortal));
 				SolvoRio.StdRef.RAStandardUI.StandardUIMaster.SetHorizonBtn(ref btnFind, (int)(btnSEnum.btnOK));
 
 			}

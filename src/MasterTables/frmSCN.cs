@@ -672,7 +672,7 @@ namespace SolvoRio.StdLib.MasterTables
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnCancel, (int)Buttons.Cancel);
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnPrint, (int)Buttons.Print);
 				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnRefresh, (int)CustomImageButton.Refresh);
-				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDownWs, 21);
+				StandardUIMaster.SetLargeBtnByDefaultProperties(ref btnDownWs, (int)btnLEnum.btnPortal);
 				StandardUIMaster.SetHorizonBtn(ref btnFind, (int)HorizontalButtons.Get);
 
 			}

@@ -8,6 +8,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
 using System.Data;
 using System.Data.SqlClient;
+using SolvoRio.StdRef.RAStandardUI;
 
 namespace SolvoRio.StdLib.MasterTables
 {
@@ -506,19 +507,19 @@ namespace SolvoRio.StdLib.MasterTables
                 StdRef.RAStandardUI.StandardUIMaster.SetLblTitle_N_LblUserProperties(ref this.lblUser);
 
                 // Set Button Properties
-                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnNew, 0);
+                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnNew, (int)btnLEnum.btnNew);
                 // The second argument picks the image or style slot for each button in the shared
                 // UI helper.
-                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnEdit, 19);
-                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnExit, 4);
-                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnSave, 1);
-                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnDel, 2);
-                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnCancel, 3);
-                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnPrint, 5);
-                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnRefresh, 20);
+                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnEdit, (int)btnLEnum.btnEdit);
+                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnExit, (int)btnLEnum.btnExit);
+                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnSave, (int)btnLEnum.btnSave);
+                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnDel, (int)btnLEnum.btnDel);
+                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnCancel, (int)btnLEnum.btnCancel);
+                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnPrint, (int)btnLEnum.btnPrint);
+                StdRef.RAStandardUI.StandardUIMaster.SetLargeBtnByDefaultProperties(ref this.btnRefresh, (int)btnLEnum.btnRefresh);
 
                 // Set Search Panel
-                StdRef.RAStandardUI.StandardUIMaster.SetHorizonBtn(ref this.btnFind, 1);
+                StdRef.RAStandardUI.StandardUIMaster.SetHorizonBtn(ref this.btnFind, (int)btnSEnum.btnOK);
             }
             catch (Exception exc)
             {

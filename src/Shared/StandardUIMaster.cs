@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace SolvoRio.StdRef.RAStandardUI
 {
     // Button codes of StandardUIMaster.SetLargeBtnByDefaultProperties and SetHorizonBtn.
-    public enum btnLEnum { btnNew = 0, btnSave = 1, btnDel = 2, btnCancel = 3, btnExit = 4, btnPrint = 5, btnEdit = 19, btnRefresh = 20 }
+    public enum btnLEnum { btnNew = 0, btnSave = 1, btnDel = 2, btnCancel = 3, btnExit = 4, btnPrint = 5, btnEdit = 19, btnRefresh = 20, btnPortal = 21 }
     public enum btnSEnum { btnOK = 1 }
     public enum Buttons { New = 0, Save = 1, Delete = 2, Cancel = 3, Exit = 4, Print = 5 }
     public enum CustomImageButton { Edit = 19, Refresh = 20 }
@@ -41,24 +41,24 @@ namespace SolvoRio.StdRef.RAStandardUI
 
         public static void SetLargeBtnByDefaultProperties(ref Button button, int format)
         {
-            switch (format)
+            switch ((btnLEnum)format)
             {
-                case 0: button.Text = "New"; break;
-                case 1: button.Text = "Save"; break;
-                case 2: button.Text = "Delete"; break;
-                case 3: button.Text = "Cancel"; break;
-                case 4: button.Text = "Exit"; break;
-                case 5: button.Text = "Print"; break;
-                case 19: button.Text = "Edit"; break;
-                case 20: button.Text = "Refresh"; break;
-                case 21: button.Text = "Portal"; break;
+                case btnLEnum.btnNew: button.Text = "New"; break;
+                case btnLEnum.btnSave: button.Text = "Save"; break;
+                case btnLEnum.btnDel: button.Text = "Delete"; break;
+                case btnLEnum.btnCancel: button.Text = "Cancel"; break;
+                case btnLEnum.btnExit: button.Text = "Exit"; break;
+                case btnLEnum.btnPrint: button.Text = "Print"; break;
+                case btnLEnum.btnEdit: button.Text = "Edit"; break;
+                case btnLEnum.btnRefresh: button.Text = "Refresh"; break;
+                case btnLEnum.btnPortal: button.Text = "Portal"; break;
             }
             SetButtonLook(button);
         }
 
         public static void SetHorizonBtn(ref Button button, int format)
         {
-            if (format == 1) button.Text = "Find";
+            if (format == (int)btnSEnum.btnOK) button.Text = "Find";
             SetButtonLook(button);
         }
 
