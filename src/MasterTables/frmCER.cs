@@ -350,7 +350,6 @@ namespace SolvoRio.StdLib.MasterTables
             bool bResult = false;
             DataRow dr = null;
             this._code = ucmbCurr.Text.Trim();
-            string _sdate = this.dtpStartDate.Value.ToString();
 
             // The delete path removes the selected grid rows without a prompt, because
             // btnDel_Click has already asked for confirmation. UpdateTable then pushes the removal

@@ -2180,8 +2180,6 @@ namespace SolvoRio.StdLib.MasterTables
         private void BindDsData(DataSet ds)
         {
             raMsgBox.GeneralInformation("Num of data updated : " + ds.Tables[0].Rows.Count.ToString(), "          Update with Portal");
-            #region 456
- 
             object[] key = new object[1];
             bool bAdd = false;
 
@@ -2215,8 +2213,6 @@ namespace SolvoRio.StdLib.MasterTables
                 raMsgBox.GeneralInformation(sql.GetErrorMsg, "          Update With Portal");
             else
                 raMsgBox.GeneralInformation("Table successfully updated.", "          Update with Portal");
-
-            #endregion
         }
 
     }

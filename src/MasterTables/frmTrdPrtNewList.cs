@@ -1123,9 +1123,6 @@ namespace SolvoRio.StdLib.MasterTables
             {
                 // The selected row's keys are kept in TraderCode and ROCNo for later actions such
                 // as delete.
-                String mTrader = aRow.Cells["Trader"].Value.ToString();
-                String mROC_No = aRow.Cells["ROC_No"].Value.ToString();
-
                 TraderCode = aRow.Cells["Trader"].Value.ToString();
                 ROCNo = aRow.Cells["ROC_No"].Value.ToString();
             }
