@@ -199,7 +199,6 @@ namespace SolvoRio.StdLib.MasterTables
             // This resets the filter column to CURRENCY, the only choice the filter list offers.
             this.cboFind.Text = "CURRENCY";
             this.txtFind.Text = "";
-            this.txtFind.Text = "";
 
         }
         private void btnEdit_Click(object sender, EventArgs e)
@@ -334,7 +333,6 @@ namespace SolvoRio.StdLib.MasterTables
                 MessageBox.Show("Vessel Code and Starting Date is already exist!\nPlease enter a new item.",
                     "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.ucmbCurr.Text = "";
-                this.dtpStartDate.Value.Equals("");
                 ucmbCurr.Focus();
                 isExist = true;
 
@@ -563,7 +561,7 @@ namespace SolvoRio.StdLib.MasterTables
             e.Layout.Bands[0].Columns["STARTDATE"].Width = 30;
             e.Layout.Bands[0].Columns["ENDDATE"].Width = 30;
             e.Layout.Bands[0].Columns["IMPRATE"].Width = 30;
-            e.Layout.Bands[0].Columns["EXPRATE"].Width = 30; ;
+            e.Layout.Bands[0].Columns["EXPRATE"].Width = 30;
             e.Layout.Bands[0].Columns["STARTDATE"].Format = "dd/MM/yyyy";
             e.Layout.Bands[0].Columns["ENDDATE"].Format = "dd/MM/yyyy";
             // This shows four integer digits and five decimals, to match the editors' nnnn.nnnnn
