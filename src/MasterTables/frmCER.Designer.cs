@@ -416,7 +416,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.dbGrid.Size = new System.Drawing.Size(674, 266);
             this.dbGrid.TabIndex = 0;
             this.dbGrid.AfterSelectChange += new Infragistics.Win.UltraWinGrid.AfterSelectChangeEventHandler(this.dbGrid_AfterSelectedChanged);
-            this.dbGrid.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.dbGrid_InitializeLayout_1);
+            this.dbGrid.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.dbGrid_InitializeLayout);
             // 
             // gbSearch
             // 

@@ -540,7 +540,7 @@ namespace SolvoRio.StdLib.MasterTables
             dbGrid.DataBind();
         }
 
-        private void dbGrid_InitializeLayout_1(object sender, UltraWinGrid.InitializeLayoutEventArgs e)
+        private void dbGrid_InitializeLayout(object sender, UltraWinGrid.InitializeLayoutEventArgs e)
         {
             e.Layout.AutoFitColumns = true;
 

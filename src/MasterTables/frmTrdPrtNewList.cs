@@ -366,7 +366,7 @@ namespace SolvoRio.StdLib.MasterTables
             this.dbGrid.Name = "dbGrid";
             this.dbGrid.Size = new System.Drawing.Size(676, 493);
             this.dbGrid.TabIndex = 2;
-            this.dbGrid.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.dbGrid_InitializeLayout_1);
+            this.dbGrid.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.dbGrid_InitializeLayout);
             this.dbGrid.DoubleClickCell += new Infragistics.Win.UltraWinGrid.DoubleClickCellEventHandler(this.dbGrid_DoubleClickCell);
             this.dbGrid.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dbGrid_MouseClick);
             // 
@@ -850,7 +850,7 @@ namespace SolvoRio.StdLib.MasterTables
             }
         }
 
-        private void dbGrid_InitializeLayout_1(object sender, InitializeLayoutEventArgs e)
+        private void dbGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
             this.dbGrid.DisplayLayout.CopyFrom(StdMethod.InfraCellValueUtil.GetUltraGridLayout());
             e.Layout.AutoFitColumns = true;
