@@ -15,7 +15,6 @@ namespace SolvoRio.StdLib.MasterTables
 {
 	public class frmProdCode : System.Windows.Forms.Form
 	{
-        UltraGridRow uRow = null ;
         internal DataTable dtTable;
 		#region NonDesignerControls
 
@@ -26,8 +25,6 @@ namespace SolvoRio.StdLib.MasterTables
 		private SolvoRio.StdRef.InterUtility.InterUtil Util	= new SolvoRio.StdRef.InterUtility.InterUtil();
 		private SolvoRio.StdRef.InterUtility.frmLookup	frmLookup		= new SolvoRio.StdRef.InterUtility.frmLookup();	// look up form
 
-
-		private string				HSType			= "";
 
         public ProductCodeDBCls sql = new ProductCodeDBCls();
         public AccessRights accessRight = new AccessRights();
